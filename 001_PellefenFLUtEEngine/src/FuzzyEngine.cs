@@ -11,7 +11,6 @@ using System.Xml.Schema;
 using Pellefen.FLUtE.Engine.Calculations;
 using Pellefen.FLUtE.Engine.Exceptions;
 using Pellefen.FLUtE.Engine.Model;
-using Pellefen.FLUtE.Engine.Util;
 using Pellefen.FLUtE.Engine.XmlSerialization;
 
 namespace Pellefen.FLUtE.Engine

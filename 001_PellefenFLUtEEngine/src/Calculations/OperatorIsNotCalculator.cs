@@ -42,12 +42,12 @@ namespace Pellefen.FLUtE.Engine.Calculations
 			{
 				if (p.Value.Name != ruleCriteria.Set.Name)
 				{
-					// Every write uses the criterion's own variable and set. After the first Add,
-					// later iterations take the overwrite path with the same value.
-					if (activationLevels.Contains(ruleCriteria))
-						activationLevels[ruleCriteria].Value = originalActivationLevel;
+					// Each other set is written under its own name, so "SPEED IS NOT stop"
+					// activates every set of SPEED but stop.
+					if (activationLevels[ruleCriteria.Variable.Name, p.Value.Name] != null)
+						activationLevels[ruleCriteria.Variable.Name, p.Value.Name].Value = originalActivationLevel;
 					else
-						activationLevels.Add(new ActivationLevel(ruleCriteria, originalActivationLevel));
+						activationLevels.Add(new ActivationLevel(ruleCriteria.Variable.Name, p.Value.Name, originalActivationLevel));
 				}
 			}
 		}
