@@ -14,8 +14,6 @@ using Microsoft.Dss.Core.DsspHttp;
 using Microsoft.Dss.ServiceModel.Dssp;
 using Microsoft.Dss.ServiceModel.DsspServiceBase;
 using Microsoft.Dss.Services.Constructor;
-using Microsoft.Dss.Base;
-using Microsoft.Dss.Runtime;
 using Microsoft.Dss.Services.SubscriptionManager;
 using W3C.Soap;
 

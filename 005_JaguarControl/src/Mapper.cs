@@ -18,7 +18,7 @@ namespace JaguarControl
     /// Occupancy grid built by tracing range rays from the robot pose; 128 is unknown, higher is
     /// seen free, lower is hit.
     /// </summary>
-    class Mapper
+    public class Mapper
     {
         public MapMode mode = MapMode.Overwrite;
 

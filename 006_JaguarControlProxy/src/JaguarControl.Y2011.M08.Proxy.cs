@@ -9,7 +9,6 @@ using System.Xml.Serialization;
 using W3C.Soap;
 using Microsoft.Dss.Core.Attributes;
 using Microsoft.Dss.Core.DsspHttp;
-using Microsoft.Dss.Core.DsspHttpUtilities;
 using Microsoft.Dss.Core.Transforms;
 using Microsoft.Dss.ServiceModel.Dssp;
 using Microsoft.Dss.ServiceModel.DsspServiceBase;

@@ -11,7 +11,6 @@ using Microsoft.Ccr.Core;
 
 using System.ComponentModel;
 using System.Xml.Serialization;
-using RoboticsCommon.Proxy;
 
 
 namespace JaguarControl.Proxy

@@ -182,14 +182,14 @@ namespace Dss.Transforms.TransformJaguarControl
         {
             JaguarControl.Coordination result = new JaguarControl.Coordination();
             JaguarControl.Proxy.Coordination source = (JaguarControl.Proxy.Coordination)transformFrom;
-            result.Task = source.Task;
-            result.TaskStatus = source.TaskStatus;
-            result.Status = source.Status;
-            result.Role = source.Role;
+            result.Task = (JaguarControl.Task)source.Task;
+            result.TaskStatus = (JaguarControl.TaskStatus)source.TaskStatus;
+            result.Status = (JaguarControl.GlobalStatus)source.Status;
+            result.Role = (JaguarControl.Role)source.Role;
             result.OCU_Override = source.OCU_Override;
             result.ID = source.ID;
-            result.Behavior = source.Behavior;
-            result.FSMstate = source.FSMstate;
+            result.Behavior = (JaguarControl.ActiveBehavior)source.Behavior;
+            result.FSMstate = (JaguarControl.OperationsState)source.FSMstate;
             result.BehaviorCount = source.BehaviorCount;
             result.TaskCount = source.TaskCount;
             result.DriveInProcess = source.DriveInProcess;
@@ -203,14 +203,14 @@ namespace Dss.Transforms.TransformJaguarControl
         {
             JaguarControl.Proxy.Coordination result = new JaguarControl.Proxy.Coordination();
             JaguarControl.Coordination source = (JaguarControl.Coordination)transformFrom;
-            result.Task = source.Task;
-            result.TaskStatus = source.TaskStatus;
-            result.Status = source.Status;
-            result.Role = source.Role;
+            result.Task = (JaguarControl.Proxy.Task)source.Task;
+            result.TaskStatus = (JaguarControl.Proxy.TaskStatus)source.TaskStatus;
+            result.Status = (JaguarControl.Proxy.GlobalStatus)source.Status;
+            result.Role = (JaguarControl.Proxy.Role)source.Role;
             result.OCU_Override = source.OCU_Override;
             result.ID = source.ID;
-            result.Behavior = source.Behavior;
-            result.FSMstate = source.FSMstate;
+            result.Behavior = (JaguarControl.Proxy.ActiveBehavior)source.Behavior;
+            result.FSMstate = (JaguarControl.Proxy.OperationsState)source.FSMstate;
             result.BehaviorCount = source.BehaviorCount;
             result.TaskCount = source.TaskCount;
             result.DriveInProcess = source.DriveInProcess;
@@ -413,7 +413,7 @@ namespace Dss.Transforms.TransformJaguarControl
             result.MapResolution = source.MapResolution;
             result.MapMaxRange = source.MapMaxRange;
             result.DrawMap = source.DrawMap;
-            result.DrawingMode = source.DrawingMode;
+            result.DrawingMode = (JaguarControl.MapMode)source.DrawingMode;
             return result;
         }
 
@@ -426,7 +426,7 @@ namespace Dss.Transforms.TransformJaguarControl
             result.MapResolution = source.MapResolution;
             result.MapMaxRange = source.MapMaxRange;
             result.DrawMap = source.DrawMap;
-            result.DrawingMode = source.DrawingMode;
+            result.DrawingMode = (JaguarControl.Proxy.MapMode)source.DrawingMode;
             return result;
         }
         #endregion

@@ -34,6 +34,27 @@ namespace SimJaguar.Jaguar
     }
 
     /// <summary>
+    /// Jaguar get operation
+    /// </summary>
+    public class Get : Get<GetRequestType, PortSet<JaguarState, Fault>>
+    {
+    }
+
+    /// <summary>
+    /// Jaguar replace operation
+    /// </summary>
+    public class Replace : Replace<JaguarState, PortSet<DefaultReplaceResponseType, Fault>>
+    {
+    }
+
+    /// <summary>
+    /// Jaguar subscribe operation
+    /// </summary>
+    public class Subscribe : Subscribe<SubscribeRequestType, PortSet<SubscribeResponseType, Fault>>
+    {
+    }
+
+    /// <summary>
     /// Update success message operation for Jaguar.
     /// </summary>
     public class UpdateSuccessMsg : Update<UpdateSuccessMsgRequest, PortSet<DefaultReplaceResponseType, Fault>>

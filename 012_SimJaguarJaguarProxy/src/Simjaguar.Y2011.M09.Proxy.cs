@@ -7,7 +7,6 @@ namespace SimJaguar.Jaguar.Proxy
     using Microsoft.Dss.Core;
     using Microsoft.Dss.Core.Attributes;
     using Microsoft.Dss.Core.DsspHttp;
-    using Microsoft.Dss.Core.Transactions;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

@@ -169,7 +169,7 @@ namespace Microsoft.Dss.ServiceModel.DsspServiceBase
 
         public void Activate<T>(params T[] tasks) where T : ITask
         {
-            foreach (T task in tasks) Activate(task);
+            foreach (T task in tasks) Activate((ITask)task);
         }
 
         public void Spawn(Handler handler) { Dispatch.Run(delegate { handler(); }); }
