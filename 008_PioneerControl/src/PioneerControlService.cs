@@ -724,9 +724,9 @@ namespace PioneerControl
                     _state.StallBumpers == StallAndBumpers.BackRightMiddleBump
                     )
                 {
-                    Translate(-200);
+                    Translate(200);
                 }
-                else Translate(200);
+                else Translate(-200);
             }
 
             //address the local minima problem in collision avoidance by identifying obstacles in controlled zone

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using Microsoft.Dss.Core;
 using Microsoft.Dss.Core.DsspHttp;
-using Microsoft.Dss.Core.DsspHttpUtilities;
 using Microsoft.Dss.Core.Attributes;
 using Microsoft.Dss.ServiceModel.Dssp;
 using Microsoft.Dss.ServiceModel.DsspServiceBase;

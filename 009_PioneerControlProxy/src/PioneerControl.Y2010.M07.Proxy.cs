@@ -987,4 +987,185 @@ namespace PioneerControl.Proxy
         {
         }
     }
+
+    /// <summary>
+    /// _ Get Class
+    /// </summary>
+    [XmlTypeAttribute(IncludeInSchema=false)]
+    public class Get : Microsoft.Dss.ServiceModel.Dssp.Get<GetRequestType, PortSet<State, Fault>>
+    {
+        
+        public Get()
+        {
+        }
+        
+        public Get(GetRequestType body) : 
+                base(body)
+        {
+        }
+        
+        public Get(GetRequestType body, PortSet<State, Fault> responsePort) : 
+                base(body, responsePort)
+        {
+        }
+    }
+    
+    /// <summary>
+    /// _ Subscribe Class
+    /// </summary>
+    [XmlTypeAttribute(IncludeInSchema=false)]
+    public class Subscribe : Microsoft.Dss.ServiceModel.Dssp.Subscribe<SubscribeRequestType, PortSet<SubscribeResponseType, Fault>>
+    {
+        
+        public Subscribe()
+        {
+        }
+        
+        public Subscribe(SubscribeRequestType body) : 
+                base(body)
+        {
+        }
+        
+        public Subscribe(SubscribeRequestType body, PortSet<SubscribeResponseType, Fault> responsePort) : 
+                base(body, responsePort)
+        {
+        }
+    }
+    
+    /// <summary>
+    /// _ BumperUpdate Class
+    /// </summary>
+    [XmlTypeAttribute(IncludeInSchema=false)]
+    [Description("Provides the state of one bumper.")]
+    public class BumperUpdate : Microsoft.Dss.ServiceModel.Dssp.Update<Microsoft.Robotics.Services.ContactSensor.Proxy.ContactSensor, PortSet<DefaultUpdateResponseType, Fault>>
+    {
+        
+        public BumperUpdate()
+        {
+        }
+        
+        public BumperUpdate(Microsoft.Robotics.Services.ContactSensor.Proxy.ContactSensor body) : 
+                base(body)
+        {
+        }
+        
+        public BumperUpdate(Microsoft.Robotics.Services.ContactSensor.Proxy.ContactSensor body, PortSet<DefaultUpdateResponseType, Fault> responsePort) : 
+                base(body, responsePort)
+        {
+        }
+    }
+    
+    /// <summary>
+    /// _ BumpersUpdate Class
+    /// </summary>
+    [XmlTypeAttribute(IncludeInSchema=false)]
+    [Description("Provides the state of all the bumpers.")]
+    public class BumpersUpdate : Microsoft.Dss.ServiceModel.Dssp.Update<Microsoft.Robotics.Services.ContactSensor.Proxy.ContactSensorArrayState, PortSet<DefaultUpdateResponseType, Fault>>
+    {
+        
+        public BumpersUpdate()
+        {
+        }
+        
+        public BumpersUpdate(Microsoft.Robotics.Services.ContactSensor.Proxy.ContactSensorArrayState body) : 
+                base(body)
+        {
+        }
+        
+        public BumpersUpdate(Microsoft.Robotics.Services.ContactSensor.Proxy.ContactSensorArrayState body, PortSet<DefaultUpdateResponseType, Fault> responsePort) : 
+                base(body, responsePort)
+        {
+        }
+    }
+    
+    /// <summary>
+    /// _ DriveUpdate Class
+    /// </summary>
+    [XmlTypeAttribute(IncludeInSchema=false)]
+    [Description("Provides an update to the drive\'s state.")]
+    public class DriveUpdate : Microsoft.Dss.ServiceModel.Dssp.Update<Microsoft.Robotics.Services.Drive.Proxy.DriveDifferentialTwoWheelState, PortSet<DefaultUpdateResponseType, Fault>>
+    {
+        
+        public DriveUpdate()
+        {
+        }
+        
+        public DriveUpdate(Microsoft.Robotics.Services.Drive.Proxy.DriveDifferentialTwoWheelState body) : 
+                base(body)
+        {
+        }
+        
+        public DriveUpdate(Microsoft.Robotics.Services.Drive.Proxy.DriveDifferentialTwoWheelState body, PortSet<DefaultUpdateResponseType, Fault> responsePort) : 
+                base(body, responsePort)
+        {
+        }
+    }
+    
+    /// <summary>
+    /// _ LaserRangeFinderUpdate Class
+    /// </summary>
+    [XmlTypeAttribute(IncludeInSchema=false)]
+    [Description("Provides the most recent laser scan.")]
+    public class LaserRangeFinderUpdate : Microsoft.Dss.ServiceModel.Dssp.Update<Microsoft.Robotics.Services.Sensors.SickLRF.Proxy.State, PortSet<DefaultUpdateResponseType, Fault>>
+    {
+        
+        public LaserRangeFinderUpdate()
+        {
+        }
+        
+        public LaserRangeFinderUpdate(Microsoft.Robotics.Services.Sensors.SickLRF.Proxy.State body) : 
+                base(body)
+        {
+        }
+        
+        public LaserRangeFinderUpdate(Microsoft.Robotics.Services.Sensors.SickLRF.Proxy.State body, PortSet<DefaultUpdateResponseType, Fault> responsePort) : 
+                base(body, responsePort)
+        {
+        }
+    }
+    
+    /// <summary>
+    /// _ LaserRangeFinderResetUpdate Class
+    /// </summary>
+    [XmlTypeAttribute(IncludeInSchema=false)]
+    [Description("Tells of a laser reset.")]
+    public class LaserRangeFinderResetUpdate : Microsoft.Dss.ServiceModel.Dssp.Update<Microsoft.Robotics.Services.Sensors.SickLRF.Proxy.ResetType, PortSet<DefaultUpdateResponseType, Fault>>
+    {
+        
+        public LaserRangeFinderResetUpdate()
+        {
+        }
+        
+        public LaserRangeFinderResetUpdate(Microsoft.Robotics.Services.Sensors.SickLRF.Proxy.ResetType body) : 
+                base(body)
+        {
+        }
+        
+        public LaserRangeFinderResetUpdate(Microsoft.Robotics.Services.Sensors.SickLRF.Proxy.ResetType body, PortSet<DefaultUpdateResponseType, Fault> responsePort) : 
+                base(body, responsePort)
+        {
+        }
+    }
+    
+    /// <summary>
+    /// _ WatchDogUpdate Class
+    /// </summary>
+    [XmlTypeAttribute(IncludeInSchema=false)]
+    public class WatchDogUpdate : Microsoft.Dss.ServiceModel.Dssp.Update<WatchDogUpdateRequest, PortSet<DefaultUpdateResponseType, Fault>>
+    {
+        
+        public WatchDogUpdate()
+        {
+        }
+        
+        public WatchDogUpdate(WatchDogUpdateRequest body) : 
+                base(body)
+        {
+        }
+        
+        public WatchDogUpdate(WatchDogUpdateRequest body, PortSet<DefaultUpdateResponseType, Fault> responsePort) : 
+                base(body, responsePort)
+        {
+        }
+    }
 }
