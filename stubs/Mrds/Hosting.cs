@@ -349,17 +349,18 @@ namespace Microsoft.Dss.Hosting
             try
             {
                 object body = HttpGetState(context.Request.Url.AbsolutePath);
+                MemoryStream xml = new MemoryStream();
+                if (body != null) StateXml.Serializer(body.GetType()).Serialize(xml, body);
                 response.StatusCode = body == null ? 404 : body is Fault ? 500 : 200;
                 response.ContentType = "text/xml";
-                if (body != null)
-                    StateXml.Serializer(body.GetType()).Serialize(response.OutputStream, body);
+                response.OutputStream.Write(xml.GetBuffer(), 0, (int)xml.Length);
+                response.Close();
             }
             catch (Exception e)
             {
-                response.StatusCode = 500;
-                Console.Error.WriteLine("HTTP " + context.Request.Url + ": " + e);
+                Console.Error.WriteLine("HTTP " + context.Request.Url + ": " + e.Message);
+                try { response.Abort(); } catch (Exception) { }
             }
-            response.Close();
         }
 
         /// <summary>What a GET of the path answers: the service's state, a fault, or null for no service.</summary>
