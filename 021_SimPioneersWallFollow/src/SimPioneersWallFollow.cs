@@ -46,4 +46,10 @@ namespace SimPioneersWallFollow
 	public class SimPioneersWallFollowOperations : PortSet<DsspDefaultLookup, DsspDefaultDrop, Get, Subscribe>
 	{
 	}
+	public class Get : Get<GetRequestType, PortSet<SimPioneersWallFollowState, Fault>>
+	{
+	}
+	public class Subscribe : Subscribe<SubscribeRequestType, PortSet<SubscribeResponseType, Fault>>
+	{
+	}
 }
