@@ -5,7 +5,6 @@ using Microsoft.Ccr.Core;
 using Microsoft.Dss.Core;
 using Microsoft.Dss.Core.Attributes;
 using Microsoft.Dss.ServiceModel.Dssp;
-using Microsoft.Dss.Base;
 using pioneer = PioneerControl.Proxy;
 
 namespace  HighLevelControl
@@ -100,6 +99,13 @@ namespace  HighLevelControl
         PortSet<DsspDefaultLookup, DsspDefaultDrop, Get, 
                 pioneer.Replace, Subscribe, 
                 LocalUpdate, LocalReplace>
+    {
+    }
+
+    /// <summary>
+    /// HighLevelControl Get operation
+    /// </summary>
+    public class Get : Get<GetRequestType, PortSet<State, Fault>>
     {
     }
 

@@ -1,12 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.IO;
 using System.Windows.Forms;
-using Arcos.Proxy;
 using W3C.Soap;
 using Microsoft.Ccr.Adapters.WinForms;
 using Microsoft.Ccr.Core;
-using Microsoft.Dss.Base;
 using Microsoft.Dss.Core;
 using Microsoft.Dss.Core.Attributes;
 using Microsoft.Dss.Core.DsspHttp;
@@ -78,6 +77,11 @@ namespace HighLevelControl
             // Listen on the main port for requests and call the appropriate handler.
             base.Start();
 
+            // Initialize nr of iterations to zero
+            _state.PC1iterations = 0;
+            _state.PC2iterations = 0;
+            SaveState(_state);
+
             // The startup iterators run asynchronously, so Start carries on while the
             // subscriptions and Gets are still pending.
             SpawnIterator(OnStartup1);
@@ -85,11 +89,11 @@ namespace HighLevelControl
             // Each robot has its own notification port and handler, so a replace from one robot
             // never overwrites the other robot's stored state. The receiver is persistent (true),
             // so it keeps handling every notification, not just the first.
-            Activate(Arbiter.Receive(true, _pioneerNotify, RemoteReplaceNotify));
+            Activate(Arbiter.Receive<PioneerControl.Proxy.Replace>(true, _pioneerNotify, RemoteReplaceNotify));
 
             SpawnIterator(OnStartup2);
 
-            Activate(Arbiter.Receive(true, _pioneerNotify2, RemoteReplaceNotify2));
+            Activate(Arbiter.Receive<PioneerControl.Proxy.Replace>(true, _pioneerNotify2, RemoteReplaceNotify2));
 
             // Set up base variables
             previousCMD1 = "";
@@ -263,7 +267,24 @@ namespace HighLevelControl
             Console.WriteLine("Got Replace from EeePC1");
             // The whole Replace message is stored, not just its body. Notifications that arrive
             // before the form exists are stored but shown only on the next one.
+            _state.PC1iterations += 1;
             this._state.PioneerStateReplace = replace;
+
+            // Each line is "count,millisecond,laser value", appended to the file.
+            using (StreamWriter sw = new StreamWriter("PC1data.txt", true))
+            {
+                sw.WriteLine(_state.PC1iterations + "," + _state.PioneerStateReplace.Body.MostRecentLaser.Millisecond + "," + _state.PioneerStateReplace.Body.MostRecentLaser);
+            }
+
+            SaveState(_state);
+
+            if (_state.PioneerStateReplace.Body.Heading > 10.0 && _state.PioneerStateReplace.Body.Heading < 20.0)
+            {
+                UpdateSuccessMsgRequest uum = new UpdateSuccessMsgRequest();
+                uum.Member = "Heading Achieved !";
+                _pioneerPort.UpdateSuccessMsg(uum);
+            }
+
             if (_UIForm != null)
                 UpdateUIR1();
         }
@@ -275,7 +296,23 @@ namespace HighLevelControl
         void RemoteReplaceNotify2(PioneerControl.Proxy.Replace replace)
         {
             LogInfo("Got Replace from EeePC2");
+            _state.PC2iterations += 1;
             this._state.PioneerStateReplace2 = replace;
+
+            using (StreamWriter sw = new StreamWriter("PC2data.txt", true))
+            {
+                sw.WriteLine(_state.PC2iterations + "," + _state.PioneerStateReplace2.Body.MostRecentLaser.Millisecond + "," + _state.PioneerStateReplace2.Body.MostRecentLaser);
+            }
+
+            SaveState(_state);
+
+            if (_state.PioneerStateReplace2.Body.Heading > 10.0 && _state.PioneerStateReplace2.Body.Heading < 20.0)
+            {
+                UpdateSuccessMsgRequest uum = new UpdateSuccessMsgRequest();
+                uum.Member = "Heading Achieved 2 !";
+                _pioneerPort2.UpdateSuccessMsg(uum);
+            }
+
             if (_UIForm != null)
                 UpdateUIR2();
         }
