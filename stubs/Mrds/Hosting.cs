@@ -398,6 +398,7 @@ namespace Microsoft.Dss.Hosting
             }
             foreach (DsspServiceBase service in Services) service.Stop();
             lock (_services) _services.Clear();
+            Microsoft.Robotics.Simulation.Engine.SimulationEngine.Reset();
         }
     }
 

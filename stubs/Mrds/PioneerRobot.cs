@@ -5,6 +5,8 @@
 // touches one of them, and the webcam answers a blank frame.
 // The robot services of one host share one robot per service folder: /core, /drive, /laser and
 // /bumper drive the first robot, /robot2/core, /robot2/drive ... a second one in the same room.
+// A service whose "Entity" partner names a simulator entity (SimulationEngine.cs starts those)
+// drives the robot entity that the entity is part of, in the simulated world instead of the room.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -15,7 +17,9 @@ using Microsoft.Dss.Hosting;
 using Microsoft.Dss.ServiceModel.Dssp;
 using Microsoft.Dss.ServiceModel.DsspServiceBase;
 using Microsoft.Dss.Services.SubscriptionManager;
+using Microsoft.Robotics.PhysicalModel;
 using Microsoft.Robotics.Services.Motor.Proxy;
+using Microsoft.Robotics.Simulation.Engine;
 using W3C.Soap;
 using arcos = Microsoft.Robotics.Services.MobileRobots.Arcos.Proxy;
 using bumper = Microsoft.Robotics.Services.ContactSensor.Proxy;
@@ -48,6 +52,7 @@ namespace Microsoft.Robotics.Services.MobileRobots.Pioneer
         public const int FrameHeight = 120;
 
         static readonly Dictionary<ServiceHost, PioneerRoom> _rooms = new Dictionary<ServiceHost, PioneerRoom>();
+        static readonly Dictionary<ServiceHost, PioneerRoom> _worlds = new Dictionary<ServiceHost, PioneerRoom>();
 
         internal readonly object Sync = new object();
         readonly ServiceHost _host;
@@ -56,7 +61,7 @@ namespace Microsoft.Robotics.Services.MobileRobots.Pioneer
         int _ticks;
         int _ticking;
 
-        PioneerRoom(ServiceHost host)
+        internal PioneerRoom(ServiceHost host)
         {
             _host = host;
             _timer = new Timer(Tick, null, TickMs, TickMs);
@@ -65,31 +70,32 @@ namespace Microsoft.Robotics.Services.MobileRobots.Pioneer
         /// <summary>The robot of a service: the one of its folder, created at its start pose.</summary>
         internal static PioneerRobot RobotOf(DsspServiceBase service)
         {
+            PartnerType entity = service.FindPartner("Entity");
+            Dictionary<ServiceHost, PioneerRoom> rooms = entity == null ? _rooms : _worlds;
             PioneerRoom room;
             lock (_rooms)
             {
-                if (!_rooms.TryGetValue(service.Host, out room))
+                if (!rooms.TryGetValue(service.Host, out room))
                 {
-                    room = new PioneerRoom(service.Host);
-                    _rooms[service.Host] = room;
+                    room = entity == null ? new PioneerRoom(service.Host) : new SimulatedWorld(service.Host);
+                    rooms[service.Host] = room;
                 }
             }
             string path = service.ServicePath ?? "";
             string folder = path.LastIndexOf('/') > 0 ? path.Substring(0, path.LastIndexOf('/')) : "";
+            if (entity != null) folder = SimulationEngine.Find(entity.Service.Substring(entity.Service.LastIndexOf('/') + 1)).Root.State.Name;
             lock (room.Sync)
             {
                 PioneerRobot robot;
                 if (!room._robots.TryGetValue(folder, out robot))
                 {
-                    robot = new PioneerRobot(room, StartX, StartY + room._robots.Count * RobotSpacing, StartHeading);
+                    robot = room.NewRobot(folder, room._robots.Count);
                     room._robots[folder] = robot;
                 }
                 robot.Services.Add(service);
                 return robot;
             }
         }
-
-        internal IEnumerable<PioneerRobot> Robots { get { return _robots.Values; } }
 
         bool Alive()
         {
@@ -108,7 +114,7 @@ namespace Microsoft.Robotics.Services.MobileRobots.Pioneer
                 if (!Alive())
                 {
                     _timer.Dispose();
-                    lock (_rooms) _rooms.Remove(_host);
+                    lock (_rooms) if (!_rooms.Remove(_host)) _worlds.Remove(_host);
                     return;
                 }
                 List<Action> notices = new List<Action>();
@@ -132,8 +138,42 @@ namespace Microsoft.Robotics.Services.MobileRobots.Pioneer
             }
         }
 
+        internal virtual PioneerRobot NewRobot(string folder, int count)
+        {
+            return new PioneerRobot(this, StartX, StartY + count * RobotSpacing, StartHeading);
+        }
+
+        /// <summary>Keeps a move inside the walls.</summary>
+        internal virtual void Limit(PioneerRobot robot, ref double nx, ref double ny)
+        {
+            nx = Math.Max(RobotRadius, Math.Min(RoomWidth - RobotRadius, nx));
+            ny = Math.Max(RobotRadius, Math.Min(RoomDepth - RobotRadius, ny));
+        }
+
+        internal virtual bool Blocked(PioneerRobot robot, double nx, double ny)
+        {
+            foreach (PioneerRobot other in _robots.Values)
+                if (other != robot && Math.Sqrt((nx - other.X) * (nx - other.X) + (ny - other.Y) * (ny - other.Y)) < 2 * RobotRadius) return true;
+            return false;
+        }
+
+        /// <summary>Whether the robot touches a wall or another robot in front of it and behind it.</summary>
+        internal virtual void Contacts(PioneerRobot robot, ref bool front, ref bool rear)
+        {
+            double r = RobotRadius;
+            robot.Touch(Math.PI, robot.X - r, ref front, ref rear);
+            robot.Touch(0, RoomWidth - r - robot.X, ref front, ref rear);
+            robot.Touch(-Math.PI / 2, robot.Y - r, ref front, ref rear);
+            robot.Touch(Math.PI / 2, RoomDepth - r - robot.Y, ref front, ref rear);
+            foreach (PioneerRobot other in _robots.Values)
+                if (other != robot) robot.Touch(Math.Atan2(other.Y - robot.Y, other.X - robot.X), Math.Sqrt((other.X - robot.X) * (other.X - robot.X) + (other.Y - robot.Y) * (other.Y - robot.Y)) - 2 * r, ref front, ref rear);
+        }
+
+        /// <summary>Tells the world where the robot is now and how fast it moves (mm/s).</summary>
+        internal virtual void Moved(PioneerRobot robot, double vx, double vy) { }
+
         /// <summary>Distance (mm) from a point along a direction to the nearest wall or other robot.</summary>
-        internal double Cast(PioneerRobot from, double x, double y, double dx, double dy)
+        internal virtual double Cast(PioneerRobot from, double x, double y, double dx, double dy)
         {
             double nearest = LaserRange;
             if (dx > 1e-9) nearest = Math.Min(nearest, (RoomWidth - x) / dx);
@@ -154,6 +194,82 @@ namespace Microsoft.Robotics.Services.MobileRobots.Pioneer
         }
     }
 
+    /// <summary>
+    /// The robots of a host that are entities of the simulated world. A robot's plane is the
+    /// world's ground seen from above: x = 1000 X, y = -1000 Z (mm), its angle the entity's
+    /// heading plus 90 degrees.
+    /// </summary>
+    public class SimulatedWorld : PioneerRoom
+    {
+        readonly Dictionary<PioneerRobot, VisualEntity> _bodies = new Dictionary<PioneerRobot, VisualEntity>();
+
+        internal SimulatedWorld(ServiceHost host) : base(host) { }
+
+        internal override PioneerRobot NewRobot(string name, int count)
+        {
+            VisualEntity body = SimulationEngine.Find(name);
+            Vector3 at = body.State.Pose.Position;
+            PioneerRobot robot = new PioneerRobot(this, 1000 * at.X, -1000 * at.Z, (body.Heading + Math.PI / 2) * 180 / Math.PI);
+            _bodies[robot] = body;
+            return robot;
+        }
+
+        bool Hits(PioneerRobot robot, double x, double y)
+        {
+            VisualEntity body = _bodies[robot];
+            return SimulationEngine.Hits(body, x / 1000, -y / 1000, RobotRadius / 1000, body.State.Pose.Position.Y + SimulationEngine.SensorHeight);
+        }
+
+        /// <summary>Shortens a move to where the robot touches what is in its way.</summary>
+        internal override void Limit(PioneerRobot robot, ref double nx, ref double ny)
+        {
+            if (Hits(robot, robot.X, robot.Y) || !Hits(robot, nx, ny)) return;
+            double free = 0, hit = 1;
+            for (int i = 0; i < 12; i++)
+            {
+                double f = (free + hit) / 2;
+                if (Hits(robot, robot.X + f * (nx - robot.X), robot.Y + f * (ny - robot.Y))) hit = f;
+                else free = f;
+            }
+            nx = robot.X + free * (nx - robot.X);
+            ny = robot.Y + free * (ny - robot.Y);
+        }
+
+        internal override bool Blocked(PioneerRobot robot, double nx, double ny) { return false; }
+
+        internal override void Contacts(PioneerRobot robot, ref bool front, ref bool rear)
+        {
+            double dx = Math.Cos(robot._theta), dy = Math.Sin(robot._theta);
+            front = Hits(robot, robot.X + dx, robot.Y + dy);
+            rear = Hits(robot, robot.X - dx, robot.Y - dy);
+        }
+
+        internal override void Moved(PioneerRobot robot, double vx, double vy)
+        {
+            VisualEntity body = _bodies[robot];
+            double heading = Math.IEEERemainder(robot._theta - Math.PI / 2, 2 * Math.PI);
+            lock (SimulationEngine.Sync)
+            {
+                Pose pose = body.State.Pose;
+                pose.Position = new Vector3((float)(robot.X / 1000), pose.Position.Y, (float)(-robot.Y / 1000));
+                Quaternion orientation = new Quaternion();
+                orientation.Y = (float)Math.Sin(heading / 2);
+                orientation.W = (float)Math.Cos(heading / 2);
+                pose.Orientation = orientation;
+                body.State.Pose = pose;
+                body.State.Velocity = new Vector3((float)(vx / 1000), 0, (float)(-vy / 1000));
+                DifferentialDriveEntity drive = body as DifferentialDriveEntity;
+                if (drive != null) drive.CurrentHeading = (float)heading;
+            }
+        }
+
+        internal override double Cast(PioneerRobot from, double x, double y, double dx, double dy)
+        {
+            VisualEntity body = _bodies[from];
+            return 1000 * SimulationEngine.Cast(body, x / 1000, -y / 1000, dx, -dy, body.State.Pose.Position.Y + SimulationEngine.SensorHeight, LaserRange / 1000.0);
+        }
+    }
+
     /// <summary>One robot: its pose, wheels, pending rotate/drive requests and bumpers.</summary>
     public class PioneerRobot
     {
@@ -165,7 +281,7 @@ namespace Microsoft.Robotics.Services.MobileRobots.Pioneer
         internal BumperService Bumper;
 
         internal double X, Y;       // mm
-        double _theta;              // rad
+        internal double _theta;     // rad
         double _left, _right;       // m/s
         bool _enabled;
         drive.RotateDegreesRequest _rotate;
@@ -216,19 +332,16 @@ namespace Microsoft.Robotics.Services.MobileRobots.Pioneer
                 _distanceDone += move;
             }
             _theta = Normalize(_theta + turn);
-            double r = PioneerRoom.RobotRadius;
-            double nx = Math.Max(r, Math.Min(PioneerRoom.RoomWidth - r, X + move * Math.Cos(_theta)));
-            double ny = Math.Max(r, Math.Min(PioneerRoom.RoomDepth - r, Y + move * Math.Sin(_theta)));
-            bool blocked = false;
-            foreach (PioneerRobot other in _room.Robots)
-                if (other != this && Math.Sqrt((nx - other.X) * (nx - other.X) + (ny - other.Y) * (ny - other.Y)) < 2 * r) blocked = true;
-            if (!blocked)
+            double nx = X + move * Math.Cos(_theta), ny = Y + move * Math.Sin(_theta), x = X, y = Y;
+            _room.Limit(this, ref nx, ref ny);
+            if (!_room.Blocked(this, nx, ny))
             {
                 _stalled = Math.Abs(Math.Sqrt((nx - X) * (nx - X) + (ny - Y) * (ny - Y)) - Math.Abs(move)) > 0.5;
                 X = nx;
                 Y = ny;
             }
             else _stalled = move != 0;
+            _room.Moved(this, (X - x) / dt, (Y - y) / dt);
 
             if (rotated)
             {
@@ -247,12 +360,7 @@ namespace Microsoft.Robotics.Services.MobileRobots.Pioneer
             if (rotated || driven) NoticeDriveState(notices);
 
             bool front = false, rear = false;
-            Touch(Math.PI, X - r, ref front, ref rear);
-            Touch(0, PioneerRoom.RoomWidth - r - X, ref front, ref rear);
-            Touch(-Math.PI / 2, Y - r, ref front, ref rear);
-            Touch(Math.PI / 2, PioneerRoom.RoomDepth - r - Y, ref front, ref rear);
-            foreach (PioneerRobot other in _room.Robots)
-                if (other != this) Touch(Math.Atan2(other.Y - Y, other.X - X), Math.Sqrt((other.X - X) * (other.X - X) + (other.Y - Y) * (other.Y - Y)) - 2 * r, ref front, ref rear);
+            _room.Contacts(this, ref front, ref rear);
             if (front != _front) NoticeBumper(notices, 0, "Front", front);
             if (rear != _rear) NoticeBumper(notices, 1, "Rear", rear);
             _front = front;
@@ -260,7 +368,7 @@ namespace Microsoft.Robotics.Services.MobileRobots.Pioneer
         }
 
         /// <summary>A contact in the given direction when the gap to it is at most 1 mm.</summary>
-        void Touch(double direction, double gap, ref bool front, ref bool rear)
+        internal void Touch(double direction, double gap, ref bool front, ref bool rear)
         {
             if (gap > 1) return;
             if (Math.Abs(Normalize(direction - _theta)) < Math.PI / 2) front = true;
