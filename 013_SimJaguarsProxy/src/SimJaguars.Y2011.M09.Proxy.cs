@@ -5,7 +5,6 @@ namespace SimJaguars.Proxy
     using Microsoft.Dss.Core;
     using Microsoft.Dss.Core.Attributes;
     using Microsoft.Dss.Core.DsspHttp;
-    using Microsoft.Dss.Core.Transactions;
     using Microsoft.Dss.ServiceModel.Dssp;
     using Microsoft.Dss.ServiceModel.DsspServiceBase;
     using System;

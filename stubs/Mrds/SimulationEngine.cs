@@ -410,8 +410,17 @@ namespace Microsoft.Robotics.Simulation.Engine
                 update.ElapsedTime = FrameMs / 1000.0;
                 foreach (VisualEntity entity in _entities.ToArray())
                 {
+                    Pose before = entity.State.Pose;
                     try { entity.Update(update); }
                     catch (Exception e) { Console.WriteLine("Frame update of " + entity.State.Name + ": " + e.Message); }
+                    if (IsBody(entity) && Free(entity, before.Position) && !Free(entity, entity.State.Pose.Position))
+                    {
+                        // A body does not move into a box or another body.
+                        Pose after = entity.State.Pose;
+                        after.Position = before.Position;
+                        entity.State.Pose = after;
+                        entity.State.Velocity = new Vector3();
+                    }
                     if (frames) Cameras(entity, cameras);
                 }
             }
@@ -477,6 +486,11 @@ namespace Microsoft.Robotics.Simulation.Engine
             near = Math.Max(near, Math.Min(t0, t1));
             far = Math.Min(far, Math.Max(t0, t1));
             return near <= far;
+        }
+
+        static bool Free(VisualEntity body, Vector3 at)
+        {
+            return !Hits(body, at.X, at.Z, BodyRadius, at.Y + SensorHeight);
         }
 
         /// <summary>Whether a disc of the radius at (x, z) overlaps a box or another body.</summary>
