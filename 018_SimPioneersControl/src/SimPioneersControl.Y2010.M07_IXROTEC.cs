@@ -14,6 +14,7 @@ using Submgr = Microsoft.Dss.Services.SubscriptionManager;
 
 using Microsoft.Robotics.PhysicalModel;
 using Microsoft.Robotics.Services.WebCam.Proxy;
+using MapMode = JaguarControl.MapMode;
 
 using W3C.Soap;
 namespace SimPioneersControl
@@ -311,6 +312,12 @@ namespace SimPioneersControl
         /// </summary>
         [DataMember]
         public Microsoft.Ccr.Core.Tuple<bool, int> LastPoint = new Microsoft.Ccr.Core.Tuple<bool, int>();
+        /// <summary>
+        /// The trail marker last inserted into the simulation, which Drop deletes; not part of the
+        /// contract.
+        /// </summary>
+        [System.Xml.Serialization.XmlIgnore]
+        public Microsoft.Robotics.Simulation.Engine.VisualEntity ID;
 
     }
     

@@ -6,18 +6,12 @@ using Microsoft.Dss.ServiceModel.DsspServiceBase;
 using Microsoft.Robotics.Simulation;
 using Microsoft.Robotics.Simulation.Engine;
 using Microsoft.Robotics.Simulation.Physics;
-using Microsoft.Robotics.Services.Simulation;
-using Microsoft.Robotics.Simulation.Surfaces;
 using W3C.Soap;
 using drive = Microsoft.Robotics.Services.Drive.Proxy;
 using submgr = Microsoft.Dss.Services.SubscriptionManager;
-using simdiffdrive = Microsoft.Robotics.Services.Simulation.Drive.Proxy;
 using webcam = Microsoft.Robotics.Services.WebCam.Proxy;
-using simwebcam = Microsoft.Robotics.Services.Simulation.Sensors.Camera.Proxy;
 using sicklrf = Microsoft.Robotics.Services.Sensors.SickLRF.Proxy;
-using simsicklrf = Microsoft.Robotics.Services.Simulation.Sensors.Laser.Proxy;
 using bumper = Microsoft.Robotics.Services.ContactSensor.Proxy;
-using simbumper = Microsoft.Robotics.Services.Simulation.Sensors.ContactSensor.Proxy;
 using System;
 using System.Collections.Generic;
 using Microsoft.Ccr.Adapters.WinForms;
@@ -86,17 +80,18 @@ namespace SimPioneersControl
         //DISTANCE Update Handler
         IEnumerator<ITask> DriveDistanceUpdateHandler_1(drive.DriveDistance distance)
         {
+            _driveCompletion[1].Post(distance.Body.DriveDistanceStage);
             // Wheel speeds come from the robot's stored leftSpeed and rightSpeed values.
             drive.SetDriveSpeedRequest driveCommand = new drive.SetDriveSpeedRequest();
             driveCommand.LeftWheelSpeed = _state.P3DX[1].leftSpeed;
             driveCommand.RightWheelSpeed = _state.P3DX[1].rightSpeed;
 
-            drive.SetDriveSpeedResponse speedResult = new drive.SetDriveSpeedResponse();
+            DefaultUpdateResponseType speedResult = new DefaultUpdateResponseType();
             // The yield waits for either the response or a fault before going on, so the speed is
             // set before the drive is enabled.
             yield return Arbiter.Choice(
                 _drivePort[1].SetDriveSpeed(driveCommand),
-                delegate(drive.SetDriveSpeedResponse success)
+                delegate(DefaultUpdateResponseType success)
                 {
                     speedResult = success;
                     Console.WriteLine("Success making the robot move forward");
@@ -109,12 +104,12 @@ namespace SimPioneersControl
                 });
 
 
-            drive.EnableDriveResponse enableResult = new drive.EnableDriveResponse();
+            DefaultUpdateResponseType enableResult = new DefaultUpdateResponseType();
             // This step runs whether or not setting the speed succeeded, because a fault is only
             // logged.
             yield return Arbiter.Choice(
                 _drivePort[1].EnableDrive(true),
-                delegate(drive.EnableDriveResponse success)
+                delegate(DefaultUpdateResponseType success)
                 {
                     enableResult = success;
                     Console.WriteLine("Success enabling the drive");
@@ -130,6 +125,7 @@ namespace SimPioneersControl
         //ROTATE Update Handler
         IEnumerator<ITask> RotateDegreesUpdateHandler_1(drive.RotateDegrees rotate)
         {
+            _driveCompletion[1].Post(rotate.Body.RotateDegreesStage);
             drive.SetDriveSpeedRequest driveCommand = new drive.SetDriveSpeedRequest();
             // This uses integer division, so any TimeoutMs from -999 to -1 gives 0 and takes this
             // branch. For example, -500 / 1000 = 0. Only -1000 or less turns the other way. This
@@ -145,10 +141,10 @@ namespace SimPioneersControl
                 driveCommand.RightWheelSpeed = _state.P3DX[1].rightSpeed;
             }
 
-            drive.SetDriveSpeedResponse speedResult = new drive.SetDriveSpeedResponse();
+            DefaultUpdateResponseType speedResult = new DefaultUpdateResponseType();
             yield return Arbiter.Choice(
                 _drivePort[1].SetDriveSpeed(driveCommand),
-                delegate(drive.SetDriveSpeedResponse success)
+                delegate(DefaultUpdateResponseType success)
                 {
                     speedResult = success;
                     Console.WriteLine("Success making the robot move forward");
@@ -161,10 +157,10 @@ namespace SimPioneersControl
                 });
 
 
-            drive.EnableDriveResponse enableResult = new drive.EnableDriveResponse();
+            DefaultUpdateResponseType enableResult = new DefaultUpdateResponseType();
             yield return Arbiter.Choice(
                 _drivePort[1].EnableDrive(true),
-                delegate(drive.EnableDriveResponse success)
+                delegate(DefaultUpdateResponseType success)
                 {
                     enableResult = success;
                     Console.WriteLine("Success enabling the drive");
@@ -208,14 +204,15 @@ namespace SimPioneersControl
         //DISTANCE Update Handler
         IEnumerator<ITask> DriveDistanceUpdateHandler_2(drive.DriveDistance distance)
         {
+            _driveCompletion[2].Post(distance.Body.DriveDistanceStage);
             drive.SetDriveSpeedRequest driveCommand = new drive.SetDriveSpeedRequest();
             driveCommand.LeftWheelSpeed = _state.P3DX[2].leftSpeed;
             driveCommand.RightWheelSpeed = _state.P3DX[2].rightSpeed;
 
-            drive.SetDriveSpeedResponse speedResult = new drive.SetDriveSpeedResponse();
+            DefaultUpdateResponseType speedResult = new DefaultUpdateResponseType();
             yield return Arbiter.Choice(
                 _drivePort[2].SetDriveSpeed(driveCommand),
-                delegate(drive.SetDriveSpeedResponse success)
+                delegate(DefaultUpdateResponseType success)
                 {
                     speedResult = success;
                     Console.WriteLine("Success making the robot move forward");
@@ -228,10 +225,10 @@ namespace SimPioneersControl
                 });
 
 
-            drive.EnableDriveResponse enableResult = new drive.EnableDriveResponse();
+            DefaultUpdateResponseType enableResult = new DefaultUpdateResponseType();
             yield return Arbiter.Choice(
                 _drivePort[2].EnableDrive(true),
-                delegate(drive.EnableDriveResponse success)
+                delegate(DefaultUpdateResponseType success)
                 {
                     enableResult = success;
                     Console.WriteLine("Success enabling the drive");
@@ -247,6 +244,7 @@ namespace SimPioneersControl
         //ROTATE Update Handler
         IEnumerator<ITask> RotateDegreesUpdateHandler_2(drive.RotateDegrees rotate)
         {
+            _driveCompletion[2].Post(rotate.Body.RotateDegreesStage);
             drive.SetDriveSpeedRequest driveCommand = new drive.SetDriveSpeedRequest();
             // Same integer-division rule as robot 1: only TimeoutMs of -1000 or less takes the
             // else branch.
@@ -261,10 +259,10 @@ namespace SimPioneersControl
                 driveCommand.RightWheelSpeed = _state.P3DX[2].rightSpeed;
             }
 
-            drive.SetDriveSpeedResponse speedResult = new drive.SetDriveSpeedResponse();
+            DefaultUpdateResponseType speedResult = new DefaultUpdateResponseType();
             yield return Arbiter.Choice(
                 _drivePort[2].SetDriveSpeed(driveCommand),
-                delegate(drive.SetDriveSpeedResponse success)
+                delegate(DefaultUpdateResponseType success)
                 {
                     speedResult = success;
                     Console.WriteLine("Success making the robot move forward");
@@ -277,10 +275,10 @@ namespace SimPioneersControl
                 });
 
 
-            drive.EnableDriveResponse enableResult = new drive.EnableDriveResponse();
+            DefaultUpdateResponseType enableResult = new DefaultUpdateResponseType();
             yield return Arbiter.Choice(
                 _drivePort[2].EnableDrive(true),
-                delegate(drive.EnableDriveResponse success)
+                delegate(DefaultUpdateResponseType success)
                 {
                     enableResult = success;
                     Console.WriteLine("Success enabling the drive");
@@ -321,14 +319,15 @@ namespace SimPioneersControl
         //DISTANCE Update Handler
         IEnumerator<ITask> DriveDistanceUpdateHandler_3(drive.DriveDistance distance)
         {
+            _driveCompletion[3].Post(distance.Body.DriveDistanceStage);
             drive.SetDriveSpeedRequest driveCommand = new drive.SetDriveSpeedRequest();
             driveCommand.LeftWheelSpeed = _state.P3DX[3].leftSpeed;
             driveCommand.RightWheelSpeed = _state.P3DX[3].rightSpeed;
 
-            drive.SetDriveSpeedResponse speedResult = new drive.SetDriveSpeedResponse();
+            DefaultUpdateResponseType speedResult = new DefaultUpdateResponseType();
             yield return Arbiter.Choice(
                 _drivePort[3].SetDriveSpeed(driveCommand),
-                delegate(drive.SetDriveSpeedResponse success)
+                delegate(DefaultUpdateResponseType success)
                 {
                     speedResult = success;
                     Console.WriteLine("Success making the robot move forward");
@@ -341,10 +340,10 @@ namespace SimPioneersControl
                 });
 
 
-            drive.EnableDriveResponse enableResult = new drive.EnableDriveResponse();
+            DefaultUpdateResponseType enableResult = new DefaultUpdateResponseType();
             yield return Arbiter.Choice(
                 _drivePort[3].EnableDrive(true),
-                delegate(drive.EnableDriveResponse success)
+                delegate(DefaultUpdateResponseType success)
                 {
                     enableResult = success;
                     Console.WriteLine("Success enabling the drive");
@@ -355,11 +354,32 @@ namespace SimPioneersControl
                     LogError(null, "Failure enabling the drive", failure);
                     Console.WriteLine("Failure enabling the drive");
                 });
+
+            // A cancel that stopped short marks the move Interrupted and frees the drive for a new
+            // command.
+            if (distance.Body.CompletionResult < distance.Body.Distance && distance.Body.DriveDistanceStage == drive.DriveStage.Canceled)
+            {
+                _state.P3DX[3].TranslatingStatus = TranslationState.Interrupted;
+                _state.P3DX[3].DriveInProcess = false;                
+                yield break;
+            }
+            // The Stopped check makes a repeated completion a no-op.
+            if (_state.P3DX[3].TranslatingStatus != TranslationState.Stopped)
+            {
+                _state.P3DX[3].TranslatingStatus = TranslationState.Stopped;
+                _state.P3DX[3].DriveInProcess = false;
+                // StopTranslating posts a cancel request; it is skipped when the stage is already
+                // Canceled.
+                if(distance.Body.DriveDistanceStage != drive.DriveStage.Canceled)
+                    StopTranslating(3);                
+                yield break;
+            }
         }
 
         //ROTATE Update Handler
         IEnumerator<ITask> RotateDegreesUpdateHandler_3(drive.RotateDegrees rotate)
         {
+            _driveCompletion[3].Post(rotate.Body.RotateDegreesStage);
             drive.SetDriveSpeedRequest driveCommand = new drive.SetDriveSpeedRequest();
             // Same integer-division rule as robot 1: only TimeoutMs of -1000 or less takes the
             // else branch.
@@ -374,10 +394,10 @@ namespace SimPioneersControl
                 driveCommand.RightWheelSpeed = _state.P3DX[3].rightSpeed;
             }
 
-            drive.SetDriveSpeedResponse speedResult = new drive.SetDriveSpeedResponse();
+            DefaultUpdateResponseType speedResult = new DefaultUpdateResponseType();
             yield return Arbiter.Choice(
                 _drivePort[3].SetDriveSpeed(driveCommand),
-                delegate(drive.SetDriveSpeedResponse success)
+                delegate(DefaultUpdateResponseType success)
                 {
                     speedResult = success;
                     Console.WriteLine("Success making the robot move forward");
@@ -390,10 +410,10 @@ namespace SimPioneersControl
                 });
 
 
-            drive.EnableDriveResponse enableResult = new drive.EnableDriveResponse();
+            DefaultUpdateResponseType enableResult = new DefaultUpdateResponseType();
             yield return Arbiter.Choice(
                 _drivePort[3].EnableDrive(true),
-                delegate(drive.EnableDriveResponse success)
+                delegate(DefaultUpdateResponseType success)
                 {
                     enableResult = success;
                     Console.WriteLine("Success enabling the drive");
@@ -404,6 +424,22 @@ namespace SimPioneersControl
                     LogError(null, "Failure enabling the drive", failure);
                     Console.WriteLine("Failure enabling the drive");
                 });
+
+            // Same rules as the DriveDistance handler, applied to RotateDegrees on robot 3.
+            if (rotate.Body.CompletionResult < rotate.Body.Degrees && rotate.Body.RotateDegreesStage == drive.DriveStage.Canceled)
+            {
+                _state.P3DX[3].TurningStatus = TurningState.Interrupted;
+                _state.P3DX[3].DriveInProcess = false;                
+                yield break;
+            }
+            if (_state.P3DX[3].TurningStatus != TurningState.Stopped)
+            {
+                _state.P3DX[3].TurningStatus = TurningState.Stopped;
+                _state.P3DX[3].DriveInProcess = false;
+                if(rotate.Body.RotateDegreesStage != drive.DriveStage.Canceled)
+                    StopTurning(3);                
+                yield break;
+            }
         }
 
         //COMPLETION handler
@@ -469,7 +505,7 @@ namespace SimPioneersControl
             // A non-persistent receiver handles one message only, so it is re-armed here. Without
             // this, laser handling stops after the first scan. It is re-armed after the drain
             // above, so the drain and this handler do not compete for the same messages.
-            Activate(Arbiter.Receive(false, _lrfNotify[1], LRFHandler_1));
+            Activate(Arbiter.Receive<sicklrf.Replace>(false, _lrfNotify[1], LRFHandler_1));
         }
 
         //GET MOST RECENT LASER INFORMATION
@@ -556,7 +592,7 @@ namespace SimPioneersControl
 
             GetMostRecentLaserNotification_2(laser);
             // This receiver is re-armed for robot 2's next scan.
-            Activate(Arbiter.Receive(false, _lrfNotify[2], LRFHandler_2));
+            Activate(Arbiter.Receive<sicklrf.Replace>(false, _lrfNotify[2], LRFHandler_2));
         }
 
         //GET MOST RECENT LASER INFORMATION
@@ -639,7 +675,7 @@ namespace SimPioneersControl
 
             GetMostRecentLaserNotification_3(laser);
             // This receiver is re-armed for robot 3's next scan.
-            Activate(Arbiter.Receive(false, _lrfNotify[3], LRFHandler_3));
+            Activate(Arbiter.Receive<sicklrf.Replace>(false, _lrfNotify[3], LRFHandler_3));
         }
 
         //GET MOST RECENT LASER INFORMATION

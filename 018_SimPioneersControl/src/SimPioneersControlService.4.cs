@@ -35,86 +35,6 @@ namespace SimPioneersControl
     partial class SimPioneersControlService : DsspServiceBase
     {
         #region Service handlers
-        #region Drive events
-        /// <summary>
-        /// Handle Completion of DriveDistance.
-        /// This completion could come after service has been dropped
-        /// </summary>
-        /// <param name="distance"></param>
-        /// <returns></returns>
-        IEnumerator<ITask> DriveDistanceUpdateHandler_3(DriveDistance distance)
-        {
-            // Only robot 3 is handled here. A cancel that stopped short marks the move Interrupted
-            // and frees the drive for a new command.
-            if (distance.Body.CompletionResult < distance.Body.Distance && distance.Body.DriveDistanceStage == DriveStage.Canceled)
-            {
-                _state.P3DX[3].TranslatingStatus = TranslationState.Interrupted;
-                _state.P3DX[3].DriveInProcess = false;                
-                yield break;
-            }
-            // The Stopped check makes a repeated completion a no-op.
-            if (_state.P3DX[3].TranslatingStatus != TranslationState.Stopped)
-            {
-                _state.P3DX[3].TranslatingStatus = TranslationState.Stopped;
-                _state.P3DX[3].DriveInProcess = false;
-                // StopTranslating posts a cancel request; it is skipped when the stage is already
-                // Canceled.
-                if(distance.Body.DriveDistanceStage != DriveStage.Canceled)
-                    StopTranslating(3);                
-                yield break;
-            }
-
-            yield break;
-        }
-
-        /// <summary>
-        /// Handle Completion of RotateDegrees.
-        /// This completion could come after service has been dropped
-        /// </summary>
-        /// <param name="rotate"></param>
-        /// <returns></returns>
-        IEnumerator<ITask> RotateDegreesUpdateHandler_3(RotateDegrees rotate)
-        {
-            // Same rules as the DriveDistance handler, applied to RotateDegrees on robot 3.
-            if (rotate.Body.CompletionResult < rotate.Body.Degrees && rotate.Body.RotateDegreesStage == DriveStage.Canceled)
-            {
-                _state.P3DX[3].TurningStatus = TurningState.Interrupted;
-                _state.P3DX[3].DriveInProcess = false;                
-                yield break;
-            }
-            if (_state.P3DX[3].TurningStatus != TurningState.Stopped)
-            {
-                _state.P3DX[3].TurningStatus = TurningState.Stopped;
-                _state.P3DX[3].DriveInProcess = false;
-                if(rotate.Body.RotateDegreesStage != DriveStage.Canceled)
-                    StopTurning(3);                
-                yield break;
-            }
-            yield break;
-        }
-
-        /// <summary>
-        /// Wait for completion of differential drive
-        /// </summary>
-        /// <param name="state"></param>
-        public void WaitForCompletion_3(DriveStage state)
-        {
-            // Only Canceled and Completed free the drive. Other stages leave DriveInProcess as it
-            // is.
-            if (state == DriveStage.Canceled || state == DriveStage.Completed)
-            {
-                _state.P3DX[3].DriveInProcess = false;
-                
-
-            }
-            // The receiver is one-shot (persist false). It re-arms itself on every message to keep
-            // listening on _driveCompletion[3].
-            Activate(
-                Arbiter.Receive(false, _driveCompletion[3], WaitForCompletion_3)
-            );
-        }
-        #endregion
-
         #region Drop/Get/Replace/HttpGet/Subscribe
         /// <summary>
         /// Default Drop handler
@@ -493,6 +413,7 @@ namespace SimPioneersControl
                     point = new SingleShapeEntity(new BoxShape(dimpoint),new Vector3((float)_state.P3DX[robotID].Waypoints.Points[_state.P3DX[robotID].Waypoints.Points.Count-1].X, 0.009f, (float)_state.P3DX[robotID].Waypoints.Points[_state.P3DX[robotID].Waypoints.Points.Count-1].Z));
                     point.State.Name = GetStringWithUniquePostfix("Point");
                     _simEnginePort.Insert(point);
+                    _state.P3DX[robotID].Waypoints.ID = point;
                 }
             }
             return new Microsoft.Ccr.Core.Tuple<bool, int>(Rewrite, WayKey);
@@ -662,6 +583,7 @@ namespace SimPioneersControl
         /// </summary>
         /// <param name="name"></param>
         /// <returns></returns>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         private String GetStringWithUniquePostfix(string name)
         {
             // intValue is 0 when the name is new. The first call for "Point" returns "Point_1" and
@@ -703,6 +625,8 @@ namespace SimPioneersControl
             {
                 if (!_state.P3DX[robotID].DriveState.IsEnabled)
                     EnableMotor(robotID);
+                _state.P3DX[robotID].leftSpeed = request.LeftWheelSpeed;
+                _state.P3DX[robotID].rightSpeed = request.RightWheelSpeed;
                 return _drivePort[robotID].SetDriveSpeed(request);
             }
             else
@@ -728,6 +652,8 @@ namespace SimPioneersControl
             {
                 if (!_state.P3DX[robotID].DriveState.IsEnabled)
                     EnableMotor(robotID);
+                _state.P3DX[robotID].leftSpeed = request.LeftWheelSpeed;
+                _state.P3DX[robotID].rightSpeed = request.RightWheelSpeed;
                 return _drivePort[robotID].SetDriveSpeed(request);
             }
             else

@@ -9,13 +9,9 @@ using Microsoft.Dss.ServiceModel.Dssp;
 using Microsoft.Dss.ServiceModel.DsspServiceBase;
 using W3C.Soap;
 using drive = Microsoft.Robotics.Services.Drive.Proxy;
-using simdrive = Microsoft.Robotics.Services.Simulation.Drive.Proxy;
 using sicklrf = Microsoft.Robotics.Services.Sensors.SickLRF.Proxy;
 
-using RoboticsCommon;
-using RoboticsCommon.P3DXProxy;
 using Microsoft.Robotics.PhysicalModel.Proxy;
-using Microsoft.Robotics.Services.Simulation;
 
 using Microsoft.Ccr.Adapters.WinForms;
 using Math = System.Math;
@@ -394,9 +390,9 @@ namespace SimPioneersControl
                     // VFH runs on the WinForms thread inside the form, and its result reaches this
                     // method only through data.
                     data =
-                        _vfhForm[robotID].VFH(startx, starty, dist, targetAngle,
-                                              false);
-                    invalidatePictureBox(false);
+                        _vfhForm[robotID].CalcAngle(targetAngle,
+                                              _state.P3DX[robotID].Sensors.LRF);
+                    _vfhForm[robotID].invalidatePictureBox();
                 });
                 base.WinFormsServicePort.Post(display);
                 Arbiter.Choice(display.ResultPort,

@@ -10,8 +10,8 @@ using System.Threading;
 using System.Windows.Forms;
 using W3C.Soap;
 using submgr = Microsoft.Dss.Services.SubscriptionManager;
-using pxdifferentialdrive = Microsoft.Robotics.Services.Simulation.Drive.Proxy;
 using pxwebcam = Microsoft.Robotics.Services.WebCam.Proxy;
+using Mapper = JaguarControl.Mapper;
 
 
 namespace SimPioneersControl

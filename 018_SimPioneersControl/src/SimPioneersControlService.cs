@@ -135,7 +135,7 @@ namespace SimPioneersControl
         private const int ColorThreshold = 128;
         private const double GreyTolerance = 0.1;
 
-        string Mazefile = "Burgard.bmp";
+        string Mazefile = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(SimPioneersControlService).Assembly.Location), "Burgard.bmp");
 
         Dictionary<string, int> _stringToIntMapping = new Dictionary<string, int>();
 

@@ -343,6 +343,18 @@ namespace SimPioneersControl
             set { _DriveInProcess = value; }
         }
 
+        /// <summary>
+        /// Wheel speeds last commanded through MoveForward or SetSpeed; not part of the contract.
+        /// </summary>
+        public double leftSpeed;
+        public double rightSpeed;
+
+        /// <summary>
+        /// How the last DriveDistance and RotateDegrees ended; not part of the contract.
+        /// </summary>
+        public TranslationState TranslatingStatus;
+        public TurningState TurningStatus;
+
         private bool _InGoal;
         [DataMember]
         [Description("For determining if going towards a location has been achieved")]
@@ -459,5 +471,120 @@ namespace SimPioneersControl
             this.Flags.WedgeFormRequest = false;
             this.Flags.WaypointsOverload = false;
         }
+    }
+
+    /// <summary>
+    /// Task, TaskStatus, GlobalStatus, Role, ActiveBehavior and OperationsState keep the order of
+    /// the proxy's enums, since the transforms convert them by value.
+    /// </summary>
+    [DataContract]
+    public enum Task
+    {
+        Unknown,
+        Explore_Map,
+        Recognize_Identify,
+        Support_Relief
+    }
+
+    [DataContract]
+    public enum TaskStatus
+    {
+        Unknown,
+        Halted,
+        InProcess,
+        NeedHelp
+    }
+
+    [DataContract]
+    public enum GlobalStatus
+    {
+        Unknown,
+        Busy,
+        Idle,
+        Helping
+    }
+
+    [DataContract]
+    public enum Role
+    {
+        Unknown,
+        FireBrigade,
+        AmbulanceTeam,
+        PoliceForce,
+        Rescuer,
+        Trapped
+    }
+
+    [DataContract]
+    public enum ActiveBehavior
+    {
+        WakeUp,
+        Resume,
+        Wait,
+        HandleCollision,
+        AvoidPast,
+        Locate,
+        DriveTowards,
+        SafeWander,
+        Seek,
+        PathPlanning,
+        Aggregate,
+        UCLine,
+        UCColumn,
+        UCDiamond,
+        UCWedge,
+        HoldFormation,
+        Lost,
+        Flock,
+        Disperse,
+        FieldCover,
+        WallFollow,
+        Escape,
+        Report,
+        Track,
+        Inspect,
+        Victim,
+        Threat,
+        Kin,
+        GiveAid,
+        Aid_Transport,
+        Aid_DisplayInfo,
+        Aid_ExtinguishFire,
+        Aid_AlertHumans,
+        Impatient,
+        Acquiescent,
+        Unknown
+    }
+
+    [DataContract]
+    public enum OperationsState
+    {
+        Idle,
+        Wandering,
+        Aggregated,
+        Forming,
+        FlockingReady,
+        Dispersed,
+        FieldCoverReady,
+        WallFollowing
+    }
+
+    /// <summary>
+    /// How the last DriveDistance of a robot ended; Stopped is first, so a robot that never
+    /// translated reads as Stopped.
+    /// </summary>
+    public enum TranslationState
+    {
+        Stopped,
+        Interrupted
+    }
+
+    /// <summary>
+    /// How the last RotateDegrees of a robot ended; Stopped is first, as in TranslationState.
+    /// </summary>
+    public enum TurningState
+    {
+        Stopped,
+        Interrupted
     }
 }

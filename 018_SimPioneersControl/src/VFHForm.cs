@@ -301,5 +301,16 @@ namespace SimPioneersControl
             return t;
         }
 
+        /// <summary>
+        /// Redraws the four views with the images last set in them
+        /// </summary>
+        public void invalidatePictureBox()
+        {
+            LRFCyl.Invalidate();
+            LRFTop.Invalidate();
+            LRFHist.Invalidate();
+            LRFOptim.Invalidate();
+        }
+
     }
 }

@@ -11,8 +11,6 @@ namespace SimPioneersControl.Proxy
     using System.IO;
     using Microsoft.Dss.ServiceModel.Dssp;
     using W3C.Soap;
-    using Microsoft.Dss.Core.Structs;
-    using Microsoft.Dss.ServiceModel.Dssp.Structs;
 
     #region http://schemas.example/2010/07/simpioneerscontrol.html
 

@@ -9,7 +9,6 @@ namespace SimPioneersControl.Proxy
     using System.Xml.Serialization;
     using W3C.Soap;
     using Microsoft.Ccr.Core;
-    using Microsoft.Ccr.Core.Arbiters;
     using Microsoft.Dss.Core;
     using Microsoft.Dss.Core.Attributes;
     using Microsoft.Dss.Core.DsspHttp;

@@ -372,7 +372,7 @@ namespace Dss.Transforms.TransformSimPioneersControl
             map.MapResolution = mapTransformFrom.MapResolution;
             map.MapMaxRange = mapTransformFrom.MapMaxRange;
             map.DrawMap = mapTransformFrom.DrawMap;
-            map.DrawingMode = mapTransformFrom.DrawingMode;
+            map.DrawingMode = (global::JaguarControl.MapMode)mapTransformFrom.DrawingMode;
             return map;
         }
         
@@ -385,7 +385,7 @@ namespace Dss.Transforms.TransformSimPioneersControl
             map.MapResolution = mapTransformFrom.MapResolution;
             map.MapMaxRange = mapTransformFrom.MapMaxRange;
             map.DrawMap = mapTransformFrom.DrawMap;
-            map.DrawingMode = mapTransformFrom.DrawingMode;
+            map.DrawingMode = (global::SimPioneersControl.Proxy.MapMode)mapTransformFrom.DrawingMode;
             return map;
         }
         
@@ -413,14 +413,14 @@ namespace Dss.Transforms.TransformSimPioneersControl
         {
             global::SimPioneersControl.Robot robot = new global::SimPioneersControl.Robot();
             global::SimPioneersControl.Proxy.Robot robotTransformFrom = ((global::SimPioneersControl.Proxy.Robot)(transformFrom));
-            robot.Task = robotTransformFrom.Task;
-            robot.TaskStatus = robotTransformFrom.TaskStatus;
-            robot.GlobalStatus = robotTransformFrom.GlobalStatus;
-            robot.Role = robotTransformFrom.Role;
+            robot.Task = (global::SimPioneersControl.Task)robotTransformFrom.Task;
+            robot.TaskStatus = (global::SimPioneersControl.TaskStatus)robotTransformFrom.TaskStatus;
+            robot.GlobalStatus = (global::SimPioneersControl.GlobalStatus)robotTransformFrom.GlobalStatus;
+            robot.Role = (global::SimPioneersControl.Role)robotTransformFrom.Role;
             robot.HighLvl_Command = robotTransformFrom.HighLvl_Command;
             robot.ID = robotTransformFrom.ID;
-            robot.Behavior = robotTransformFrom.Behavior;
-            robot.FSMstate = robotTransformFrom.FSMstate;
+            robot.Behavior = (global::SimPioneersControl.ActiveBehavior)robotTransformFrom.Behavior;
+            robot.FSMstate = (global::SimPioneersControl.OperationsState)robotTransformFrom.FSMstate;
             robot.Behavior_Count = robotTransformFrom.Behavior_Count;
             robot.Task_Count = robotTransformFrom.Task_Count;
             if ((robotTransformFrom.DriveState != null))
@@ -475,14 +475,14 @@ namespace Dss.Transforms.TransformSimPioneersControl
         {
             global::SimPioneersControl.Proxy.Robot robot = new global::SimPioneersControl.Proxy.Robot();
             global::SimPioneersControl.Robot robotTransformFrom = ((global::SimPioneersControl.Robot)(transformFrom));
-            robot.Task = robotTransformFrom.Task;
-            robot.TaskStatus = robotTransformFrom.TaskStatus;
-            robot.GlobalStatus = robotTransformFrom.GlobalStatus;
-            robot.Role = robotTransformFrom.Role;
+            robot.Task = (global::SimPioneersControl.Proxy.Task)robotTransformFrom.Task;
+            robot.TaskStatus = (global::SimPioneersControl.Proxy.TaskStatus)robotTransformFrom.TaskStatus;
+            robot.GlobalStatus = (global::SimPioneersControl.Proxy.GlobalStatus)robotTransformFrom.GlobalStatus;
+            robot.Role = (global::SimPioneersControl.Proxy.Role)robotTransformFrom.Role;
             robot.HighLvl_Command = robotTransformFrom.HighLvl_Command;
             robot.ID = robotTransformFrom.ID;
-            robot.Behavior = robotTransformFrom.Behavior;
-            robot.FSMstate = robotTransformFrom.FSMstate;
+            robot.Behavior = (global::SimPioneersControl.Proxy.ActiveBehavior)robotTransformFrom.Behavior;
+            robot.FSMstate = (global::SimPioneersControl.Proxy.OperationsState)robotTransformFrom.FSMstate;
             robot.Behavior_Count = robotTransformFrom.Behavior_Count;
             robot.Task_Count = robotTransformFrom.Task_Count;
             global::Microsoft.Robotics.Services.Drive.Proxy.DriveDifferentialTwoWheelState driveState = robotTransformFrom.DriveState;

@@ -120,14 +120,6 @@ namespace Microsoft.Robotics.Services.Drive.Proxy
         [DataMember] public double CompletionResult { get; set; }
     }
 
-    [DataContract]
-    [XmlType(Namespace = Contract.Identifier)]
-    public class SetDriveSpeedResponse { }
-
-    [DataContract]
-    [XmlType(Namespace = Contract.Identifier)]
-    public class EnableDriveResponse { }
-
     public class Update : Update<DriveDifferentialTwoWheelState, PortSet<DefaultUpdateResponseType, Fault>>
     {
         public Update() { }

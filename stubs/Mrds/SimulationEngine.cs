@@ -248,7 +248,7 @@ namespace Microsoft.Robotics.Simulation.Engine
     {
         public const string Identifier = "http://schemas.microsoft.com/robotics/2006/04/simulationengine.html";
         internal const double BodyRadius = 0.25;
-        internal const double SensorHeight = 0.2;   // above a robot's position
+        internal const double SensorHeight = 0.1;   // above a robot's position
         const int FrameMs = 50, CameraFrames = 10;
 
         internal static readonly object Sync = new object();
