@@ -22,15 +22,16 @@ using Microsoft.Robotics.Simulation.Engine;
 
 using drive = Microsoft.Robotics.Services.Drive.Proxy;
 
-using SimJaguars = SimJaguars.Proxy;
 using Microsoft.Dss.Services.SubscriptionManager;
 using Microsoft.Xna.Framework;
 using Microsoft.Robotics.Simulation;
+using JaguarControl;
 
 
 
 namespace SimJaguarsControl
 {
+    using SimJaguars = SimJaguars.Proxy;
 /// <summary>
     /// Implementation class for SimJaguarsControl
     /// </summary>
@@ -44,7 +45,7 @@ namespace SimJaguarsControl
         /// waypoint.
         /// </summary>
         private const float PastMark = 0.5f;
-        private const string root = @"C:\Program Files (x86)\Microsoft Robotics Dev Studio 2008 R3\dralanex\CS\SimJaguarsControl\SimJaguarsControl\SimJaguarsControl\";
+        private static readonly string root = System.IO.Path.GetDirectoryName(typeof(SimJaguarsControlService).Assembly.Location) + "/";
         /// <summary>
         /// _state
         /// </summary>
@@ -241,41 +242,41 @@ namespace SimJaguarsControl
         private void loadIMUFigures()
         {
 
-            sloadedImage1[1] = Image.FromFile(root + "Resources\\Frontal.jpg");
+            sloadedImage1[1] = Image.FromFile(root + "Resources/Frontal.jpg");
             mainUI.sPictureBoxRoll.Image = sloadedImage1[1];
             mainUI.sPictureBoxRoll.SizeMode = PictureBoxSizeMode.CenterImage;
 
-            sloadedImage2[1] = Image.FromFile(root + "Resources\\Superior.jpg");
+            sloadedImage2[1] = Image.FromFile(root + "Resources/Superior.jpg");
             mainUI.sPictureBoxYaw.Image = sloadedImage2[1];
             mainUI.sPictureBoxYaw.SizeMode = PictureBoxSizeMode.CenterImage;
 
 
-            sloadedImage3[1] = Image.FromFile(root + "Resources\\Lateral.jpg");
+            sloadedImage3[1] = Image.FromFile(root + "Resources/Lateral.jpg");
             mainUI.sPictureBoxPitch.Image = sloadedImage3[1];
             mainUI.sPictureBoxPitch.SizeMode = PictureBoxSizeMode.CenterImage;
 
-            sloadedImage1[2] = Image.FromFile(root + "Resources\\Frontal.jpg");
+            sloadedImage1[2] = Image.FromFile(root + "Resources/Frontal.jpg");
             mainUI.sPictureBoxRoll2.Image = sloadedImage1[2];
             mainUI.sPictureBoxRoll2.SizeMode = PictureBoxSizeMode.CenterImage;
 
-            sloadedImage2[2] = Image.FromFile(root + "Resources\\Superior.jpg");
+            sloadedImage2[2] = Image.FromFile(root + "Resources/Superior.jpg");
             mainUI.sPictureBoxYaw2.Image = sloadedImage2[2];
             mainUI.sPictureBoxYaw2.SizeMode = PictureBoxSizeMode.CenterImage;
 
 
-            sloadedImage3[2] = Image.FromFile(root + "Resources\\Lateral.jpg");
+            sloadedImage3[2] = Image.FromFile(root + "Resources/Lateral.jpg");
             mainUI.sPictureBoxPitch2.Image = sloadedImage3[2];
             mainUI.sPictureBoxPitch2.SizeMode = PictureBoxSizeMode.CenterImage;
 
-            sloadedImage1[3] = Image.FromFile(root + "Resources\\Frontal.jpg");
+            sloadedImage1[3] = Image.FromFile(root + "Resources/Frontal.jpg");
             mainUI.sPictureBoxRoll3.Image = sloadedImage1[3];
             mainUI.sPictureBoxRoll3.SizeMode = PictureBoxSizeMode.CenterImage;
 
-            sloadedImage2[3] = Image.FromFile(root + "Resources\\Superior.jpg");
+            sloadedImage2[3] = Image.FromFile(root + "Resources/Superior.jpg");
             mainUI.sPictureBoxYaw3.Image = sloadedImage2[3];
             mainUI.sPictureBoxYaw3.SizeMode = PictureBoxSizeMode.CenterImage;
 
-            sloadedImage3[3] = Image.FromFile(root + "Resources\\Lateral.jpg");
+            sloadedImage3[3] = Image.FromFile(root + "Resources/Lateral.jpg");
             mainUI.sPictureBoxPitch3.Image = sloadedImage3[3];
             mainUI.sPictureBoxPitch3.SizeMode = PictureBoxSizeMode.CenterImage;
 
@@ -835,7 +836,7 @@ namespace SimJaguarsControl
         {
            if(firstTime)
             {
-                    loadIMUFigures();
+                    WinFormsServicePort.FormInvoke(loadIMUFigures);
                 firstTime = false;
             }
 

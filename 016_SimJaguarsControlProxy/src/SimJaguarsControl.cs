@@ -1679,4 +1679,25 @@ namespace SimJaguarsControl.Proxy
         {
         }
     }
+
+    /// <summary>
+    ///The DSS operation Subscribe
+    ///</summary>
+    [XmlType(IncludeInSchema=false)]
+    public class Subscribe : Microsoft.Dss.ServiceModel.Dssp.Subscribe<SubscribeRequestType, PortSet<SubscribeResponseType, W3C.Soap.Fault>>
+    {
+        public Subscribe()
+        {
+        }
+        
+        public Subscribe(SubscribeRequestType body) : 
+                base(body)
+        {
+        }
+        
+        public Subscribe(SubscribeRequestType body, PortSet<SubscribeResponseType, W3C.Soap.Fault> responsePort) : 
+                base(body, responsePort)
+        {
+        }
+    }
 }

@@ -409,7 +409,7 @@ namespace Dss.Transforms.TransformSimJaguarsControl
             //member copy
             transformTo.DrawMap = impl.DrawMap;
             //member copy
-            transformTo.DrawingMode = impl.DrawingMode;
+            transformTo.DrawingMode = (global::JaguarControl.MapMode)impl.DrawingMode;
             return transformTo;
         }
 
@@ -433,7 +433,7 @@ namespace Dss.Transforms.TransformSimJaguarsControl
             //member copy
             transformTo.DrawMap = impl.DrawMap;
             //member copy
-            transformTo.DrawingMode = impl.DrawingMode;
+            transformTo.DrawingMode = (global::SimJaguarsControl.Proxy.MapMode)impl.DrawingMode;
             return transformTo;
         }
 
