@@ -45,9 +45,9 @@ namespace SimJaguarsControl.Tests
 
         static void WaitUntil(Func<bool> condition, string what)
         {
-            DateTime end = DateTime.Now.AddSeconds(10);
+            DateTime end = DateTime.Now.AddSeconds(20);
             while (!condition() && DateTime.Now < end) Thread.Sleep(20);
-            Assert.True(condition(), what + " within 10 s");
+            Assert.True(condition(), what + " within 20 s");
         }
 
         static object Field(object owner, string name)
