@@ -326,7 +326,7 @@ namespace Microsoft.Robotics.Simulation.Engine
 
         static void Insert(VisualEntity entity, EngineResponse response)
         {
-            List<SimulationEnginePort> targets = new List<SimulationEnginePort>();
+            List<SimulationEnginePort> targets;
             ServiceHost host;
             lock (Sync)
             {
@@ -336,13 +336,21 @@ namespace Microsoft.Robotics.Simulation.Engine
                     return;
                 }
                 _entities.Add(entity);
-                foreach (KeyValuePair<string, SimulationEnginePort> subscriber in _subscribers)
-                    if (subscriber.Key == null || subscriber.Key == entity.State.Name) targets.Add(subscriber.Value);
+                targets = SubscribersOf(entity.State.Name);
                 host = _host;
             }
             if (host != null) StartServices(host, entity);
             response.Post(DefaultUpdateResponseType.Instance);
             foreach (SimulationEnginePort target in targets) target.Post(new InsertSimulationEntity(entity));
+        }
+
+        /// <summary>The notification ports of the subscriptions to that name or to every entity (Sync held).</summary>
+        static List<SimulationEnginePort> SubscribersOf(string name)
+        {
+            List<SimulationEnginePort> targets = new List<SimulationEnginePort>();
+            foreach (KeyValuePair<string, SimulationEnginePort> subscriber in _subscribers)
+                if (subscriber.Key == null || subscriber.Key == name) targets.Add(subscriber.Value);
+            return targets;
         }
 
         /// <summary>Starts the simulated service of the entity and of each part that names one.</summary>
@@ -360,7 +368,7 @@ namespace Microsoft.Robotics.Simulation.Engine
 
         static void Delete(VisualEntity entity, EngineResponse response)
         {
-            List<SimulationEnginePort> targets = new List<SimulationEnginePort>();
+            List<SimulationEnginePort> targets;
             lock (Sync)
             {
                 VisualEntity found = entity == null ? null : _entities.Find(delegate(VisualEntity e) { return e.State.Name == entity.State.Name; });
@@ -370,8 +378,7 @@ namespace Microsoft.Robotics.Simulation.Engine
                     return;
                 }
                 _entities.Remove(found);
-                foreach (KeyValuePair<string, SimulationEnginePort> subscriber in _subscribers)
-                    if (subscriber.Key == null || subscriber.Key == found.State.Name) targets.Add(subscriber.Value);
+                targets = SubscribersOf(found.State.Name);
                 entity = found;
             }
             response.Post(DefaultUpdateResponseType.Instance);
@@ -413,7 +420,9 @@ namespace Microsoft.Robotics.Simulation.Engine
                     Pose before = entity.State.Pose;
                     try { entity.Update(update); }
                     catch (Exception e) { Console.WriteLine("Frame update of " + entity.State.Name + ": " + e.Message); }
-                    if (IsBody(entity) && Free(entity, before.Position) && !Free(entity, entity.State.Pose.Position))
+                    Vector3 at = entity.State.Pose.Position;
+                    bool moved = at.X != before.Position.X || at.Z != before.Position.Z;
+                    if (moved && IsBody(entity) && Free(entity, before.Position) && !Free(entity, at))
                     {
                         // A body does not move into a box or another body.
                         Pose after = entity.State.Pose;
