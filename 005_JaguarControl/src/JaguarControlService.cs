@@ -214,7 +214,7 @@ namespace JaguarControl
         /// </summary>
         /// <param name="replace">The operation data that should replace our state</param>
         /// <returns></returns>
-        [ServiceHandler(ServiceHandlerBehavior.Teardown)]
+        [ServiceHandler(ServiceHandlerBehavior.Exclusive)]
         public IEnumerator<ITask> ReplaceHandler(Replace replace)
         {
             // replace the current state with the request body

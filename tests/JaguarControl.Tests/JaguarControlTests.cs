@@ -161,6 +161,13 @@ namespace JaguarControl.Tests
                 Assert.Equal(7, notification.Body.Jaguar.Coordination.ID);
                 Assert.Equal(proxy.ActiveBehavior.Unknown, notification.Body.Jaguar.Coordination.Behavior);
                 Assert.Equal(proxy.MapMode.Counting, notification.Body.Jaguar.MAP.DrawingMode);
+
+                // The service goes on answering after the Replace.
+                proxy.Get get = new proxy.Get();
+                port.Post(get);
+                proxy.JaguarControlState after = WaitFor(delegate { return get.ResponsePort.P0.Test(); });
+                Assert.Equal(7, after.Jaguar.Coordination.ID);
+                Assert.Equal(proxy.GlobalStatus.Helping, after.Jaguar.Coordination.Status);
             }
         }
     }
