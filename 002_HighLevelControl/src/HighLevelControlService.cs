@@ -158,9 +158,6 @@ namespace HighLevelControl
             // R1 go to the remote service named by the "eeepc1" partner.
             _pioneerPort = ServiceForwarder<PioneerControlOperations>(remote.Service);
 
-            toPioneer.NotificationPort = _pioneerNotify;
-            _pioneerPort.Post(toPioneer);
-
             _pioneerPort.Subscribe(_pioneerNotify, out toPioneer);
 
             Activate(Arbiter.Choice(toPioneer.ResponsePort,
@@ -214,9 +211,6 @@ namespace HighLevelControl
             // The forwarder replaces the initial port. Later posts to R2 go to the "eeepc2"
             // partner.
             _pioneerPort2 = ServiceForwarder<PioneerControlOperations>(remote.Service);
-
-            toPioneer.NotificationPort = _pioneerNotify2;
-            _pioneerPort2.Post(toPioneer);
 
             _pioneerPort2.Subscribe(_pioneerNotify2, out toPioneer);
 
@@ -443,6 +437,7 @@ namespace HighLevelControl
             // the initial state partner.
             SaveState(_state);
             _pioneerPort.DsspDefaultDrop(); //shutdown other services!
+            _pioneerPort2.DsspDefaultDrop();
 
             base.DefaultDropHandler(drop);
             yield break;

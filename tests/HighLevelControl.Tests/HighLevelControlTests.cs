@@ -78,6 +78,14 @@ namespace HighLevel.Tests
                 Assert.True(Commanded(host, "/eeepc2", "High-Level Control Subscribed"));
                 Form form = (Form)Until(delegate { return Field(host, "_UIForm"); }, delegate(object f) { return true; });
                 Assert.Equal("USER INTERFACE", form.Text);
+
+                // Once notifications flow, each robot has one subscriber.
+                Until(delegate { return Answer(hlc.Get()); }, delegate(State s) { return s.PC1iterations >= 3 && s.PC2iterations >= 3; });
+                foreach (string robot in new string[] { "/eeepc1", "/eeepc2" })
+                {
+                    object submgr = host.Find(robot).GetType().GetField("_submgrPort", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(host.Find(robot));
+                    Assert.Single((System.Collections.IEnumerable)submgr.GetType().GetField("Subscribers", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(submgr));
+                }
             }
         }
 
@@ -160,9 +168,16 @@ namespace HighLevel.Tests
                 File.Delete(Path.Combine(mount, "store/HighLevelControlState.xml"));
                 Assert.NotNull(Answer(hlc.DsspDefaultDrop()));
                 Assert.True(File.Exists(Path.Combine(mount, "store/HighLevelControlState.xml")));
-                Assert.Null(Until(delegate { return host.Find("/eeepc1"); }, delegate(DsspServiceBase s) { return false; }));
-                Assert.NotNull(host.Find("/eeepc2"));
+                for (DateTime end = DateTime.Now.AddSeconds(10); (host.Find("/eeepc1") != null || host.Find("/eeepc2") != null) && DateTime.Now < end; Thread.Sleep(50)) { }
+                Assert.Null(host.Find("/eeepc1"));
+                Assert.Null(host.Find("/eeepc2"));
                 Assert.Null(host.Find("/highlevelcontrol"));
+
+                // Robot 2 no longer reports to the dropped service.
+                Thread.Sleep(200);
+                long length = new FileInfo("PC2data.txt").Length;
+                Thread.Sleep(1000);
+                Assert.Equal(length, new FileInfo("PC2data.txt").Length);
             }
         }
     }
