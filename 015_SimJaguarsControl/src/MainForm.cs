@@ -27,6 +27,8 @@ namespace SimJaguarsControl
         {
             _fromWinformPort = port;
             InitializeComponent();
+            // the wheel goes to the focused control, so the picture takes the focus under the pointer
+            mainCameraPictureBox.MouseEnter += delegate { mainCameraPictureBox.Focus(); };
         }
 
         /// <summary>
