@@ -193,7 +193,6 @@ namespace Microsoft.Dss.Core.DsspHttp
 
     public class HttpResponseType
     {
-        public HttpResponseType() { StatusCode = HttpStatusCode.OK; }
         public HttpResponseType(object body) : this(HttpStatusCode.OK, body) { }
         public HttpResponseType(HttpStatusCode statusCode, object body)
         {
@@ -206,7 +205,6 @@ namespace Microsoft.Dss.Core.DsspHttp
 
     public class HttpGet : DsspOperation<HttpGetRequestType, PortSet<HttpResponseType, Fault>>
     {
-        public HttpGet() { }
         public HttpGet(HttpGetRequestType body) : base(body) { }
     }
 }
@@ -269,7 +267,6 @@ namespace Microsoft.Dss.ServiceModel.Dssp
     {
         public Submit() { }
         public Submit(TBody body) : base(body) { }
-        public Submit(TBody body, TResponse responsePort) : base(body, responsePort) { }
     }
 
     public class Subscribe<TBody, TResponse> : DsspOperation<TBody, TResponse> where TResponse : PortSet, new()
@@ -304,7 +301,7 @@ namespace Microsoft.Dss.ServiceModel.Dssp
         public string Contract { get; set; }
         public string Service { get; set; }
     }
-    public class CreateResponse { public string Service { get; set; } }
+    public class CreateResponse { }
     public class SubscribeResponseType { }
 
     public class SubscribeRequestType
@@ -317,19 +314,16 @@ namespace Microsoft.Dss.ServiceModel.Dssp
 
     public class DsspDefaultLookup : DsspOperation<LookupRequestType, PortSet<LookupResponse, Fault>>
     {
-        public DsspDefaultLookup() { }
         public DsspDefaultLookup(LookupRequestType body) : base(body) { }
     }
 
     public class DsspDefaultDrop : DsspOperation<DropRequestType, PortSet<DefaultDropResponseType, Fault>>
     {
-        public DsspDefaultDrop() { }
         public DsspDefaultDrop(DropRequestType body) : base(body) { }
     }
 
     public class PartnerType
     {
-        public PartnerType() { }
         public PartnerType(string name, string contract, string service)
         {
             Name = name;

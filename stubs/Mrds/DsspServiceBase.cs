@@ -25,6 +25,7 @@ namespace Microsoft.Dss.ServiceModel.DsspServiceBase
         readonly DsspServiceCreationPort _creation;
         readonly List<Interleave> _interleaves = new List<Interleave>();
         readonly WinFormsServicePort _winForms = new WinFormsServicePort();
+        static readonly object Saving = new object();   // one state save at a time, whatever its file
 
         protected DsspServiceBase(DsspServiceCreationPort creationPort)
         {
@@ -190,7 +191,6 @@ namespace Microsoft.Dss.ServiceModel.DsspServiceBase
         }
 
         public void LogInfo(string message) { Log("Info", message); }
-        public void LogWarning(string message) { Log("Warning", message); }
         public void LogError(string message) { Log("Error", message); }
         public void LogError(string message, Fault fault) { Log("Error", message + " (" + fault + ")"); }
         public void LogError(Exception exception) { Log("Error", exception.ToString()); }
@@ -260,9 +260,12 @@ namespace Microsoft.Dss.ServiceModel.DsspServiceBase
                 if (field == null) throw new InvalidOperationException("The service names no state file");
                 InitialStatePartnerAttribute partner = (InitialStatePartnerAttribute)Attribute.GetCustomAttribute(field, typeof(InitialStatePartnerAttribute));
                 string path = Host.MapPath(partner.ServiceUri);
-                Directory.CreateDirectory(Path.GetDirectoryName(path));
-                using (StreamWriter writer = new StreamWriter(path))
-                    StateXml.Serializer(state.GetType()).Serialize(writer, state);
+                lock (Saving)
+                {
+                    Directory.CreateDirectory(Path.GetDirectoryName(path));
+                    using (StreamWriter writer = new StreamWriter(path))
+                        StateXml.Serializer(state.GetType()).Serialize(writer, state);
+                }
                 result.Post(DefaultReplaceResponseType.Instance);
             }
             catch (Exception e)

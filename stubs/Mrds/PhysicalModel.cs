@@ -256,7 +256,6 @@ namespace Microsoft.Robotics.PhysicalModel.Proxy
     [DataContract]
     public struct Vector2 : IDssSerializable, IValueTarget<Vector2>
     {
-        public Vector2(float x, float y) { X = x; Y = y; }
         [DataMember] public float X;
         [DataMember] public float Y;
 
@@ -270,7 +269,6 @@ namespace Microsoft.Robotics.PhysicalModel.Proxy
     [DataContract]
     public struct Vector3 : IDssSerializable, IValueTarget<Vector3>
     {
-        public Vector3(float x, float y, float z) { X = x; Y = y; Z = z; }
         [DataMember] public float X;
         [DataMember] public float Y;
         [DataMember] public float Z;

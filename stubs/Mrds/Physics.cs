@@ -116,7 +116,6 @@ namespace Microsoft.Robotics.Simulation.Physics
     [DataContract]
     public class BoxShape : Shape
     {
-        public BoxShape() { }
         public BoxShape(BoxShapeProperties boxState) { BoxState = boxState; }
         [DataMember] public BoxShapeProperties BoxState { get; set; }
     }
@@ -455,12 +454,8 @@ namespace Microsoft.Robotics.Simulation.Physics.Proxy
     }
 
     [DataContract]
-    public class Shape : IDssSerializable, ICloneable
+    public class Shape
     {
-        public virtual void CopyTo(IDssSerializable target) { }
-        public virtual object Clone() { return new Shape(); }
-        public virtual void Serialize(BinaryWriter writer) { }
-        public virtual object Deserialize(BinaryReader reader) { return this; }
     }
 
     [DataContract]

@@ -122,19 +122,15 @@ namespace Microsoft.Robotics.Services.Drive.Proxy
 
     public class Update : Update<DriveDifferentialTwoWheelState, PortSet<DefaultUpdateResponseType, Fault>>
     {
-        public Update() { }
-        public Update(DriveDifferentialTwoWheelState body) : base(body) { }
     }
 
     public class SetDriveSpeed : Update<SetDriveSpeedRequest, PortSet<DefaultUpdateResponseType, Fault>>
     {
-        public SetDriveSpeed() { }
         public SetDriveSpeed(SetDriveSpeedRequest body) : base(body) { }
     }
 
     public class EnableDrive : Update<EnableDriveRequest, PortSet<DefaultUpdateResponseType, Fault>>
     {
-        public EnableDrive() { }
         public EnableDrive(EnableDriveRequest body) : base(body) { }
     }
 
@@ -259,14 +255,10 @@ namespace Microsoft.Robotics.Services.Sensors.SickLRF.Proxy
 
     public class Replace : Replace<State, PortSet<DefaultReplaceResponseType, Fault>>
     {
-        public Replace() { }
-        public Replace(State body) : base(body) { }
     }
 
     public class Reset : Submit<ResetType, PortSet<DefaultSubmitResponseType, Fault>>
     {
-        public Reset() { }
-        public Reset(ResetType body) : base(body) { }
     }
 
     /// <summary>Replace is type argument #3, so P3 is the port of the scans.</summary>
@@ -312,14 +304,10 @@ namespace Microsoft.Robotics.Services.ContactSensor.Proxy
 
     public class Replace : Replace<ContactSensorArrayState, PortSet<DefaultReplaceResponseType, Fault>>
     {
-        public Replace() { }
-        public Replace(ContactSensorArrayState body) : base(body) { }
     }
 
     public class Update : Update<ContactSensor, PortSet<DefaultUpdateResponseType, Fault>>
     {
-        public Update() { }
-        public Update(ContactSensor body) : base(body) { }
     }
 
     public class ContactSensorArrayOperations : PortSet<DsspDefaultLookup, DsspDefaultDrop, HttpGet, Replace, Update,
@@ -383,7 +371,6 @@ namespace Microsoft.Robotics.Services.WebCam.Proxy
 
     public class QueryFrame : Submit<QueryFrameRequest, PortSet<QueryFrameResponse, Fault>>
     {
-        public QueryFrame() { }
         public QueryFrame(QueryFrameRequest body) : base(body) { }
     }
 
@@ -468,8 +455,6 @@ namespace Microsoft.Robotics.Services.MobileRobots.Arcos.Proxy
 
     public class Replace : Replace<ArcosCoreState, PortSet<DefaultReplaceResponseType, Fault>>
     {
-        public Replace() { }
-        public Replace(ArcosCoreState body) : base(body) { }
     }
 
     public class ArcosCoreOperations : PortSet<DsspDefaultLookup, DsspDefaultDrop, HttpGet, Replace,

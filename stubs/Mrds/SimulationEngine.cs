@@ -159,7 +159,6 @@ namespace Microsoft.Robotics.Simulation.Engine
 
     public class SimulatorConfiguration
     {
-        public SimulatorConfiguration() { }
         public SimulatorConfiguration(bool headless) { Headless = headless; }
         public bool Headless { get; set; }
     }
@@ -175,19 +174,16 @@ namespace Microsoft.Robotics.Simulation.Engine
 
     public class InsertSimulationEntity : DsspOperation<VisualEntity, EngineResponse>
     {
-        public InsertSimulationEntity() { }
         public InsertSimulationEntity(VisualEntity entity) : base(entity) { }
     }
 
     public class DeleteSimulationEntity : DsspOperation<VisualEntity, EngineResponse>
     {
-        public DeleteSimulationEntity() { }
         public DeleteSimulationEntity(VisualEntity entity) : base(entity) { }
     }
 
     public class UpdateCameraView : DsspOperation<CameraView, EngineResponse>
     {
-        public UpdateCameraView() { }
         public UpdateCameraView(CameraView view) : base(view) { }
     }
 

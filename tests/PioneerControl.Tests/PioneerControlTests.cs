@@ -17,7 +17,13 @@ namespace Pioneer.Tests
     {
         static ServiceHost Start(int port, out PioneerControlOperations pioneer)
         {
-            string mount = Path.Combine(Path.GetTempPath(), "pioneercontrol-tests-" + Guid.NewGuid().ToString("N"));
+            string mount;
+            return Start(port, out pioneer, out mount);
+        }
+
+        static ServiceHost Start(int port, out PioneerControlOperations pioneer, out string mount)
+        {
+            mount = Path.Combine(Path.GetTempPath(), "pioneercontrol-tests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(mount);
             ServiceHost host = new ServiceHost(mount, port);
             host.RunManifest(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PioneerControl.manifest.xml"));
@@ -101,6 +107,30 @@ namespace Pioneer.Tests
                 Assert.Equal(3000, later.Body.LaserState.DistanceMeasurements[0]);
                 Assert.Equal(later.Body.LaserState.TimeStamp, later.Body.MostRecentLaser);
             }
+        }
+
+        [Fact]
+        public void EachScanSavesTheStateWithoutAFault()
+        {
+            TextWriter console = Console.Out;
+            StringWriter output = new StringWriter();
+            Console.SetOut(TextWriter.Synchronized(output));
+            try
+            {
+                PioneerControlOperations pioneer;
+                string mount;
+                using (ServiceHost host = Start(50406, out pioneer, out mount))
+                {
+                    State first = Until(delegate { return GetState(pioneer); }, delegate(State s) { return s.LaserState != null; });
+                    Until(delegate { return GetState(pioneer); }, delegate(State s) { return s.MostRecentLaser > first.MostRecentLaser.AddSeconds(2); });
+                    Assert.Contains("<LaserState>", File.ReadAllText(Path.Combine(mount, "My_C#_Programs/config/pioneercontrol.xml")));
+                }
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+            Assert.DoesNotContain("Unable to store state", output.ToString());
         }
 
         [Theory]
