@@ -153,7 +153,7 @@ namespace HighLevelControl
             Console.WriteLine("Looking for remote service @ " + remote.Service);
             Console.ForegroundColor = ConsoleColor.Gray;
 
-            PioneerControl.Proxy.Subscribe toPioneer = new PioneerControl.Proxy.Subscribe();
+            PioneerControl.Proxy.Subscribe toPioneer;
             // The forwarder replaces the port created in the field initializer. All later posts to
             // R1 go to the remote service named by the "eeepc1" partner.
             _pioneerPort = ServiceForwarder<PioneerControlOperations>(remote.Service);
@@ -207,7 +207,7 @@ namespace HighLevelControl
             Console.ForegroundColor = ConsoleColor.DarkCyan;
             Console.WriteLine("Looking for remote service @ " + remote.Service);
             Console.ForegroundColor = ConsoleColor.Gray;
-            PioneerControl.Proxy.Subscribe toPioneer = new PioneerControl.Proxy.Subscribe();
+            PioneerControl.Proxy.Subscribe toPioneer;
             // The forwarder replaces the initial port. Later posts to R2 go to the "eeepc2"
             // partner.
             _pioneerPort2 = ServiceForwarder<PioneerControlOperations>(remote.Service);

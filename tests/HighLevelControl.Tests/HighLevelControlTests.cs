@@ -83,7 +83,8 @@ namespace HighLevel.Tests
                 Until(delegate { return Answer(hlc.Get()); }, delegate(State s) { return s.PC1iterations >= 3 && s.PC2iterations >= 3; });
                 foreach (string robot in new string[] { "/eeepc1", "/eeepc2" })
                 {
-                    object submgr = host.Find(robot).GetType().GetField("_submgrPort", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(host.Find(robot));
+                    DsspServiceBase service = host.Find(robot);
+                    object submgr = service.GetType().GetField("_submgrPort", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(service);
                     Assert.Single((System.Collections.IEnumerable)submgr.GetType().GetField("Subscribers", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(submgr));
                 }
             }
