@@ -541,9 +541,8 @@ namespace Pellefen.FLUtE.Engine
         /// <returns>Version number (eg: "1.0")</returns>
         private String GetXmlSchemaVersion(XmlDocument xmlFuzzyModel)
         {
-            // Assumes the root element is the second child node, as when an XML declaration
-            // precedes it; a file without a declaration or without the attribute throws here.
-            return xmlFuzzyModel.ChildNodes[1].Attributes["SchemaVersion"].Value;
+            // Reads the attribute from the root element; a file without the attribute throws here.
+            return xmlFuzzyModel.DocumentElement.Attributes["SchemaVersion"].Value;
         }
 
 

@@ -16,10 +16,7 @@ namespace Pellefen.FLUtE.Engine.XmlSerialization
         {
             FuzzyModel fuzzyModel = new FuzzyModel();
 
-            // Index 1 assumes the document's first child is the XML declaration and the second is
-            // the model root; a document without a declaration, or with a leading comment, shifts
-            // this.
-            XmlNode nodeFuzzyModel = xmlFuzzyModel.ChildNodes[1];
+            XmlNode nodeFuzzyModel = xmlFuzzyModel.DocumentElement;
 
             // Deserialize Calculation section
             XmlNode nodeCalculation = nodeFuzzyModel.SelectSingleNode("CALCULATION");

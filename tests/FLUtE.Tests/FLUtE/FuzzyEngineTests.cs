@@ -73,6 +73,9 @@ namespace Pellefen.FLUtE.Tests
             Assert.Equal(new[] { "X", "Y" }, fromFile.GetInputVariablesNames());
             Assert.Equal(new[] { "Z" }, fromDocument.GetOutputVariablesNames());
             Assert.Equal(4, fromDocument.RuleBlocks["B1"].Rules.Count);
+            // Without the XML declaration the root element is the document's first node
+            string undeclared = TestModels.Xml().Substring(TestModels.Xml().IndexOf('\n') + 1);
+            Assert.Equal(new[] { "X", "Y" }, engine.LoadFuzzyModelFromXml(WriteFile(undeclared)).GetInputVariablesNames());
             Assert.Throws<FLUtEException>(() => engine.LoadFuzzyModelFromXml(WriteFile(TestModels.Xml().Replace(" Weight='0.5'", ""))));
         }
 
