@@ -59,9 +59,9 @@ namespace Pellefen.FLUtE.Engine.Model
 		/// <returns>Use this object to create a new <see cref="FuzzyRule"/>.</returns>
 		public FuzzyRule AddRule(double weight)
 		{
-			// The new rule is not inserted into Rules; the caller has to add it. Until it is
-			// added, another AddRule call returns the same id.
+			// The new rule is inserted into Rules, so the next AddRule call returns a new id.
 			FuzzyRule rule = new FuzzyRule(GetNextRuleId(), weight);
+			Rules.Add(rule.Id, rule);
 			return rule;
 		}
 		

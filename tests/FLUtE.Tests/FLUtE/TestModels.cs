@@ -121,7 +121,6 @@ namespace Pellefen.FLUtE.Tests
             FuzzyRule rule = block.AddRule();
             rule.RuleCondition.RootPredicate.AddCriteria(condition);
             rule.RuleAction.RootPredicate.AddCriteria(action);
-            block.Rules.Add(rule.Id, rule);
         }
     }
 }
