@@ -52,12 +52,18 @@ namespace HighLevelControl{
 			SpawnIterator(OnStartup1);
 			// The receiver is persistent (true), so it handles every replace notification, not
 			// only the first one.
-			Activate(Arbiter.Receive<PioneerControl.Proxy.Replace>(true, _pioneerNotify, RemoteReplaceNotify));
+			MainPortInterleave.CombineWith(new Interleave(
+				new TeardownReceiverGroup(),
+				new ExclusiveReceiverGroup(Arbiter.Receive<PioneerControl.Proxy.Replace>(true, _pioneerNotify, RemoteReplaceNotify)),
+				new ConcurrentReceiverGroup()));
 
 			//Receive Notification Information from Pioneer Subsystem 2
 			SpawnIterator(OnStartup2);
 			// Persistent receiver for the second robot; it uses its own handler and counters.
-			Activate(Arbiter.Receive<PioneerControl.Proxy.Replace>(true, _pioneerNotify2, RemoteReplaceNotify2));
+			MainPortInterleave.CombineWith(new Interleave(
+				new TeardownReceiverGroup(),
+				new ExclusiveReceiverGroup(Arbiter.Receive<PioneerControl.Proxy.Replace>(true, _pioneerNotify2, RemoteReplaceNotify2)),
+				new ConcurrentReceiverGroup()));
 
 			// Initialize nr of iterations to zero
 			_state.PC1iterations = 0;
@@ -85,10 +91,7 @@ namespace HighLevelControl{
 			// Post the subscribe request to the EeePC
 			_pioneerPort.Post(subRequest);
 
-			// This second call builds a new Subscribe message and writes it into subRequest, so
-			// the Choice below waits on that message's response port and not on the one posted
-			// above.
-			_pioneerPort.Subscribe(_pioneerNotify, out subRequest);
+			// The Choice below waits on the response port of the request posted above.
 
 			Activate<ITask>(
 					Arbiter.Choice(
@@ -155,9 +158,7 @@ namespace HighLevelControl{
 			// Post the subscribe request to the EeePC
 			_pioneerPort2.Post(subRequest);
 
-			// As with the first robot, this call replaces subRequest, so the Choice waits on the
-			// new response port.
-			_pioneerPort2.Subscribe(_pioneerNotify2, out subRequest);
+			// As with the first robot, the Choice waits on the response port of the posted request.
 
 			Activate<ITask>(
 					Arbiter.Choice(
