@@ -89,11 +89,17 @@ namespace HighLevelControl
             // Each robot has its own notification port and handler, so a replace from one robot
             // never overwrites the other robot's stored state. The receiver is persistent (true),
             // so it keeps handling every notification, not just the first.
-            Activate(Arbiter.Receive<PioneerControl.Proxy.Replace>(true, _pioneerNotify, RemoteReplaceNotify));
+            MainPortInterleave.CombineWith(new Interleave(
+                new TeardownReceiverGroup(),
+                new ExclusiveReceiverGroup(Arbiter.Receive<PioneerControl.Proxy.Replace>(true, _pioneerNotify, RemoteReplaceNotify)),
+                new ConcurrentReceiverGroup()));
 
             SpawnIterator(OnStartup2);
 
-            Activate(Arbiter.Receive<PioneerControl.Proxy.Replace>(true, _pioneerNotify2, RemoteReplaceNotify2));
+            MainPortInterleave.CombineWith(new Interleave(
+                new TeardownReceiverGroup(),
+                new ExclusiveReceiverGroup(Arbiter.Receive<PioneerControl.Proxy.Replace>(true, _pioneerNotify2, RemoteReplaceNotify2)),
+                new ConcurrentReceiverGroup()));
 
             // Set up base variables
             previousCMD1 = "";
@@ -334,11 +340,11 @@ namespace HighLevelControl
             Fault fault = null;
             // Process the result of the posting. Even if the result was successful, the
             // receiver may have thrown an exception
-            Arbiter.Choice(
+            Activate(Arbiter.Choice(
                 form.ResultPort,
-                delegate(EmptyValue success) { },
+                delegate(EmptyValue success) { SendCommandR1(); },
                 delegate(Exception ex) { fault = Fault.FromException(ex); }
-            );
+            ));
 
             if (fault != null)
             {
@@ -346,6 +352,11 @@ namespace HighLevelControl
                 return false;
             }
 
+            return true;
+        }
+
+        private bool SendCommandR1()
+        {
             #region Send command from UI for R1
 
             // A command goes to R1 only when the form returned a non-empty string, R1 state has
@@ -391,11 +402,11 @@ namespace HighLevelControl
             Fault fault = null;
             // Process the result of the posting. Even if the result was successful, the
             // receiver may have thrown an exception
-            Arbiter.Choice(
+            Activate(Arbiter.Choice(
                 form.ResultPort,
-                delegate(EmptyValue success) { },
+                delegate(EmptyValue success) { SendCommandR2(); },
                 delegate(Exception ex) { fault = Fault.FromException(ex); }
-            );
+            ));
 
             if (fault != null)
             {
@@ -403,6 +414,11 @@ namespace HighLevelControl
                 return false;
             }
 
+            return true;
+        }
+
+        private bool SendCommandR2()
+        {
             #region Send Command from UI for R2
             // Same rule as for R1: non-empty, state present, and different from the last command
             // sent to R2.
