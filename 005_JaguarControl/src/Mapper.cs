@@ -162,7 +162,7 @@ namespace JaguarControl
                 // it free outright.
                 int c = 128;
                 
-                for (int j = 0; j < n; j++)
+                for (int j = 0; j < (endpoint ? n - 1 : n); j++)
                 {
                     mx = bx + dx * j;
                     my = by + dy * j;
@@ -189,8 +189,8 @@ namespace JaguarControl
                 {
                     // The obstacle cell is sampled one step past the last free sample, so the free
                     // pass does not cover it.
-                    mx = bx + dx * n;
-                    my = by + dy * n;
+                    mx = bx + dx * (n - 1);
+                    my = by + dy * (n - 1);
                     
                     m = MapGridX(mx);
                     k = MapGridY(my);

@@ -170,5 +170,19 @@ namespace JaguarControl.Tests
                 Assert.Equal(proxy.GlobalStatus.Helping, after.Jaguar.Coordination.Status);
             }
         }
+
+        [Fact]
+        public void MapperMarksTheCellOfAReturnOccupiedAndTheCellsBeforeItFree()
+        {
+            Mapper mapper = new Mapper();
+            mapper.Init(1, 8, 0, 0, 4, 4, 0.1);
+            mapper.Clear();
+            // One beam from the centre (cell 20, 20) along x, returning at 1.05 m, in cell 30
+            mapper.Add(0, 0, 0, 1, new[] { 1050 });
+            byte[,] map = mapper.GetMapData();
+            Assert.Equal(255, map[29, 20]);
+            Assert.Equal(0, map[30, 20]);
+            Assert.Equal(128, map[31, 20]);
+        }
     }
 }
