@@ -127,10 +127,9 @@ namespace SimPioneersControl
         {
             _driveCompletion[1].Post(rotate.Body.RotateDegreesStage);
             drive.SetDriveSpeedRequest driveCommand = new drive.SetDriveSpeedRequest();
-            // This uses integer division, so any TimeoutMs from -999 to -1 gives 0 and takes this
-            // branch. For example, -500 / 1000 = 0. Only -1000 or less turns the other way. This
-            // branch drives the left wheel forward and the right wheel backward.
-            if ((rotate.TimeoutMs / 1000) >= 0)
+            // A non-negative angle takes this branch, and only a negative angle turns the other
+            // way. This branch drives the left wheel forward and the right wheel backward.
+            if (rotate.Body.Degrees >= 0)
             {
                 driveCommand.LeftWheelSpeed = _state.P3DX[1].leftSpeed;
                 driveCommand.RightWheelSpeed = -_state.P3DX[1].rightSpeed;
@@ -246,9 +245,9 @@ namespace SimPioneersControl
         {
             _driveCompletion[2].Post(rotate.Body.RotateDegreesStage);
             drive.SetDriveSpeedRequest driveCommand = new drive.SetDriveSpeedRequest();
-            // Same integer-division rule as robot 1: only TimeoutMs of -1000 or less takes the
+            // Same rule as robot 1: only a negative angle takes the
             // else branch.
-            if ((rotate.TimeoutMs / 1000) >= 0)
+            if (rotate.Body.Degrees >= 0)
             {
                 driveCommand.LeftWheelSpeed = _state.P3DX[2].leftSpeed;
                 driveCommand.RightWheelSpeed = -_state.P3DX[2].rightSpeed;
@@ -381,9 +380,9 @@ namespace SimPioneersControl
         {
             _driveCompletion[3].Post(rotate.Body.RotateDegreesStage);
             drive.SetDriveSpeedRequest driveCommand = new drive.SetDriveSpeedRequest();
-            // Same integer-division rule as robot 1: only TimeoutMs of -1000 or less takes the
+            // Same rule as robot 1: only a negative angle takes the
             // else branch.
-            if ((rotate.TimeoutMs / 1000) >= 0)
+            if (rotate.Body.Degrees >= 0)
             {
                 driveCommand.LeftWheelSpeed = _state.P3DX[3].leftSpeed;
                 driveCommand.RightWheelSpeed = -_state.P3DX[3].rightSpeed;

@@ -3,11 +3,13 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Net;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Ccr.Core;
 using Microsoft.Dss.Hosting;
 using Microsoft.Dss.ServiceModel.Dssp;
+using Microsoft.Dss.ServiceModel.DsspServiceBase;
 using Microsoft.Robotics.Simulation.Engine;
 using SimPioneersControl.Proxy;
 using Xunit;
@@ -81,6 +83,12 @@ namespace SimPioneers.Tests
                 return copy;
             }
             return null;
+        }
+
+        static object Field(ServiceHost host, string name)
+        {
+            DsspServiceBase service = host.Find("/simpioneerscontrol");
+            return service.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(service);
         }
 
         [Fact]
@@ -213,7 +221,7 @@ namespace SimPioneers.Tests
         }
 
         [Fact]
-        public void DriveCompletion_FreesTheDriveOfARobotWhoseTurnEnded()
+        public void RotateNotifications_FreeTheDriveWhenTheTurnEnds_AndTurnTheWayOfTheAngle()
         {
             SimPioneersControlOperations sim;
             SimulationEnginePort world;
@@ -233,6 +241,18 @@ namespace SimPioneers.Tests
                 turn.Power = 0.2;
                 wheels.RotateDegrees(turn);
                 Assert.False(Until(delegate { return Answer(sim.Get()); }, delegate(State s) { return !s.P3DX[2].DriveInProcess; }).P3DX[2].DriveInProcess);
+
+                // A turn by a negative angle sets the last commanded speeds the other way round:
+                // left wheel backward, right wheel forward
+                object robot = ((Array)Field(host, "_state").GetType().GetProperty("P3DX").GetValue(Field(host, "_state"), null)).GetValue(2);
+                robot.GetType().GetField("leftSpeed").SetValue(robot, 0.3);
+                robot.GetType().GetField("rightSpeed").SetValue(robot, 0.3);
+                turn.Degrees = -90;
+                wheels.RotateDegrees(turn);
+                drive.DriveDifferentialTwoWheelState wheeling = Until(delegate { return Answer(sim.Get()).P3DX[2].DriveState; },
+                    delegate(drive.DriveDifferentialTwoWheelState d) { return d.LeftWheel.WheelSpeed == -0.3; });
+                Assert.Equal(-0.3, wheeling.LeftWheel.WheelSpeed);
+                Assert.Equal(0.3, wheeling.RightWheel.WheelSpeed);
             }
         }
     }
