@@ -401,10 +401,11 @@ namespace SimPioneersControl
                 if (targetCentroidToperson < activeZone / ControlledZone) // disperse only if peers unitary centroid within 3m
                 {
                     HandleCollision(robotID);
-                    // The target is the centroid plus twice this robot's own position. It is used
+                    // The target is twice this robot's own position minus the centroid, a point
+                    // away from the centroid. It is used
                     // only when both centroid coordinates are non-zero. Otherwise the robot just
                     // turns away from the centroid.
-                    if (centroid.X != 0 && centroid.Y != 0) Locate("XY", centroid.X+2*_state.P3DX[robotID].Pose.X_pose, centroid.Y+2* _state.P3DX[robotID].Pose.Z_pose, robotID);
+                    if (centroid.X != 0 && centroid.Y != 0) Locate("XY", 2*_state.P3DX[robotID].Pose.X_pose-centroid.X, 2* _state.P3DX[robotID].Pose.Z_pose-centroid.Y, robotID);
                     else
                     {
                         double heading = CalculateHeading(centroid.X, centroid.Y, robotID);
@@ -479,9 +480,10 @@ namespace SimPioneersControl
             Vector2 centroid = CalculateCentroid();
             double radHeading = CalculateHeading(centroid.X, centroid.Y, robotID); // positive right, negative left
             // targetHeading starts with this robot's own heading, so the mean includes itself. For
-            // example, own 10 and peers 20 and 30 give (10 + 20 + 30) / 3 = 20.
+            // example, own 10 and peers 20 and 30 give a mean of 20.
             double targetHeading = _state.P3DX[robotID].Pose.Heading;
-            int otherPeers = 0;
+            double sinSum = Math.Sin(targetHeading * Math.PI / 180);
+            double cosSum = Math.Cos(targetHeading * Math.PI / 180);
             double distance = 0;
             bool move = false;
 
@@ -493,19 +495,19 @@ namespace SimPioneersControl
                     // One peer farther than aggregationFactor is enough to make the robot head for
                     // the centroid instead of only turning.
                     if (CalculateDistance(_state.P3DX[i].Pose.X_pose, _state.P3DX[i].Pose.Z_pose, robotID) > aggregationFactor) move = true;
-                    targetHeading += _state.P3DX[i].Pose.Heading;
-                    otherPeers++;
+                    sinSum += Math.Sin(_state.P3DX[i].Pose.Heading * Math.PI / 180);
+                    cosSum += Math.Cos(_state.P3DX[i].Pose.Heading * Math.PI / 180);
                 }
             }
-            // otherPeers + 1 counts this robot. With no PoliceForce peers, the target is simply
-            // its own heading.
-            targetHeading = targetHeading / (otherPeers + 1);
+            // The mean is taken over unit heading vectors, this robot's included. With no
+            // PoliceForce peers, the target is simply its own heading.
+            targetHeading = Math.Atan2(sinSum, cosSum) * 180 / Math.PI;
             if (move == false) // if everyone on place, only target turns
             {
-                // Compares absolute headings, so the sign of the turn comes from the difference of
-                // magnitudes. For example, own 30 and target 20 give Turn(10), while own 22 and
+                // Turns by the signed difference from own to target heading, wrapped to ±180. For
+                // example, own 30 and target 20 give Turn(-10), while own 22 and
                 // target 20 are within 5 and stop instead.
-                if (Math.Abs(Math.Abs(_state.P3DX[robotID].Pose.Heading) - Math.Abs(targetHeading)) > tolerance) Turn(Math.Abs(_state.P3DX[robotID].Pose.Heading) - Math.Abs(targetHeading), robotID);
+                if (Math.Abs(Math.IEEERemainder(targetHeading - _state.P3DX[robotID].Pose.Heading, 360)) > tolerance) Turn(Math.IEEERemainder(targetHeading - _state.P3DX[robotID].Pose.Heading, 360), robotID);
                 else
                 {
                     StopMoving(robotID); // inmediately
@@ -529,7 +531,7 @@ namespace SimPioneersControl
                 }    
                 else
                 { // if everyone on place, only target turns
-                    if (Math.Abs(Math.Abs(_state.P3DX[robotID].Pose.Heading) - Math.Abs(targetHeading)) > tolerance) Turn(Math.Abs(_state.P3DX[robotID].Pose.Heading) - Math.Abs(targetHeading), robotID);
+                    if (Math.Abs(Math.IEEERemainder(targetHeading - _state.P3DX[robotID].Pose.Heading, 360)) > tolerance) Turn(Math.IEEERemainder(targetHeading - _state.P3DX[robotID].Pose.Heading, 360), robotID);
                     else
                     {
                         StopMoving(robotID); // inmediately
