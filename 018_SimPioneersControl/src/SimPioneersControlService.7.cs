@@ -403,9 +403,9 @@ namespace SimPioneersControl
                     break;
                 case "docked":
                     // This blocks until each other police robot reports docked, and non-police
-                    // robots are passed over. Index 0 is skipped. The inner loop has no pause and
-                    // ends only when IsDocked is set from elsewhere; setting tempI to i + 1 is
-                    // what exits it.
+                    // robots are passed over. Index 0 is skipped. The inner loop pauses briefly
+                    // between checks and ends only when IsDocked is set from elsewhere; setting
+                    // tempI to i + 1 is what exits it.
                     for (int i = 1; i < _state.P3DX.Length; i++)
                     {
                         if (i != robotID)
@@ -413,8 +413,11 @@ namespace SimPioneersControl
                             int tempI = i;
                             while((tempI == i) && (_state.P3DX[i].Role == Role.PoliceForce))
                             {
+                                Thread.MemoryBarrier();
                                 if (_state.P3DX[i].IsDocked == true)
                                     tempI = (i + 1);
+                                else
+                                    Thread.Sleep(1);
                             }
                         }
                     }
