@@ -334,22 +334,22 @@ namespace SimPioneersControl
             }
             else                                                // Dispersed already 
             {
-                int i, isAlone = 0;  
+                int i, nearPeers = 0;  
                 double distanceToOtherRobots = 0;
                 double minDistanceToArena = 3000;
                 for (i = 1; i <= 3; i++)
                 {
                     distanceToOtherRobots = CalculateDistance(_state.P3DX[i].Pose.X_pose, _state.P3DX[i].Pose.Z_pose, robotID);                   
-                        // isAlone counts other police robots nearer than 3000 / ControlledZone.
+                        // nearPeers counts other police robots nearer than 3000 / ControlledZone.
                         // Any such neighbour sends this robot back to Forming, so the next call
                         // re-enters dispersion.
                         if ((i != robotID) && (_state.P3DX[i].Role == Role.PoliceForce) && (distanceToOtherRobots < (minDistanceToArena / ControlledZone)))
                         {
-                            isAlone++;
+                            nearPeers++;
                         }
                 }
 
-                if (isAlone > 0)
+                if (nearPeers > 0)
                 {
                     _state.P3DX[robotID].FSMstate = OperationsState.Forming;
                     _state.P3DX[robotID].IsDocked = false;

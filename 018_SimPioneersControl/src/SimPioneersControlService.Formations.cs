@@ -478,7 +478,7 @@ namespace SimPioneersControl
             // returns.
             double tolerance = 5;
             Vector2 centroid = CalculateCentroid();
-            double radHeading = CalculateHeading(centroid.X, centroid.Y, robotID); // positive right, negative left
+            double headingToCentroid = CalculateHeading(centroid.X, centroid.Y, robotID); // positive right, negative left
             // targetHeading starts with this robot's own heading, so the mean includes itself. For
             // example, own 10 and peers 20 and 30 give a mean of 20.
             double targetHeading = _state.P3DX[robotID].Pose.Heading;
@@ -526,7 +526,7 @@ namespace SimPioneersControl
                     HandleCollision(robotID);
                     // The robot turns toward the centroid only when the bearing exceeds
                     // DegreesTolerance. The forward command is issued on the same call either way.
-                    if (Math.Abs(radHeading) > DegreesTolerance) Turn(radHeading, robotID);
+                    if (Math.Abs(headingToCentroid) > DegreesTolerance) Turn(headingToCentroid, robotID);
                     if (distance < 0.66) StopMoving(robotID); else MoveForward(500, robotID);
                 }    
                 else

@@ -451,15 +451,13 @@ namespace SimPioneersControl
                     if (_state.P3DX[robotID].FSMstate != OperationsState.Forming)
                     {
                         _state.P3DX[robotID].FSMstate = OperationsState.Forming;
-                        Vector2 _pose2ID2 = new Vector2();
-
-                        _pose2ID2 = CalculateCentroid();
+                        Vector2 centroid = CalculateCentroid();
 
                         // Line spreads police robots along X from the centroid by their rank.
                         // Example: all three are police, centroid (2, 4), FormationSpacing 1.
                         // Robots 1, 2 and 3 get (2, 4), (3, 4) and (4, 4).
-                        _state.P3DX[robotID].Pose.ID2Pose.X = _pose2ID2.X + FormationSpacing * left;
-                        _state.P3DX[robotID].Pose.ID2Pose.Y = _pose2ID2.Y;
+                        _state.P3DX[robotID].Pose.ID2Pose.X = centroid.X + FormationSpacing * left;
+                        _state.P3DX[robotID].Pose.ID2Pose.Y = centroid.Y;
                     }
                     break;
 
@@ -467,14 +465,12 @@ namespace SimPioneersControl
                     if (_state.P3DX[robotID].FSMstate != OperationsState.Forming)
                     {
                         _state.P3DX[robotID].FSMstate = OperationsState.Forming;
-                        Vector2 _pose2ID2 = new Vector2();
+                        Vector2 centroid = CalculateCentroid();
 
-                        _pose2ID2 = CalculateCentroid();
-
-                        _state.P3DX[robotID].Pose.ID2Pose.X = _pose2ID2.X;
+                        _state.P3DX[robotID].Pose.ID2Pose.X = centroid.X;
                         // Column steps along Y instead, towards lower values. The same example
                         // gives (2, 4), (2, 3) and (2, 2).
-                        _state.P3DX[robotID].Pose.ID2Pose.Y = _pose2ID2.Y - FormationSpacing * left;
+                        _state.P3DX[robotID].Pose.ID2Pose.Y = centroid.Y - FormationSpacing * left;
                     }
                     break;
 
@@ -482,17 +478,15 @@ namespace SimPioneersControl
                     if (_state.P3DX[robotID].FSMstate != OperationsState.Forming)
                     {
                         _state.P3DX[robotID].FSMstate = OperationsState.Forming;
-                        Vector2 _pose2ID2 = new Vector2();
-
-                        _pose2ID2 = CalculateCentroid();
+                        Vector2 centroid = CalculateCentroid();
                         // The centroid is rounded to whole units before any offset is added.
-                        _pose2ID2.X = (float)Math.Round(_pose2ID2.X);
-                        _pose2ID2.Y = (float)Math.Round(_pose2ID2.Y);
+                        centroid.X = (float)Math.Round(centroid.X);
+                        centroid.Y = (float)Math.Round(centroid.Y);
 
                         if (left == 0)
                         {
-                            _state.P3DX[robotID].Pose.ID2Pose.X = _pose2ID2.X;
-                            _state.P3DX[robotID].Pose.ID2Pose.Y = _pose2ID2.Y;
+                            _state.P3DX[robotID].Pose.ID2Pose.X = centroid.X;
+                            _state.P3DX[robotID].Pose.ID2Pose.Y = centroid.Y;
                         }
                         else
                         {
@@ -501,13 +495,13 @@ namespace SimPioneersControl
                             // (2, 4): rank 1 gets (1, 5), rank 2 gets (3, 5), rank 3 gets (0, 6).
                             if (left % 2 != 0)
                             {
-                                _state.P3DX[robotID].Pose.ID2Pose.X = _pose2ID2.X - FormationSpacing * ((float)Math.Floor((float)left / 2) + 1);
-                                _state.P3DX[robotID].Pose.ID2Pose.Y = _pose2ID2.Y + FormationSpacing * ((float)Math.Floor((float)left / 2) + 1);
+                                _state.P3DX[robotID].Pose.ID2Pose.X = centroid.X - FormationSpacing * ((float)Math.Floor((float)left / 2) + 1);
+                                _state.P3DX[robotID].Pose.ID2Pose.Y = centroid.Y + FormationSpacing * ((float)Math.Floor((float)left / 2) + 1);
                             }
                             if (left % 2 == 0)
                             {
-                                _state.P3DX[robotID].Pose.ID2Pose.X = _pose2ID2.X + FormationSpacing * (float)Math.Floor((float)left / 2);
-                                _state.P3DX[robotID].Pose.ID2Pose.Y = _pose2ID2.Y + FormationSpacing * (float)Math.Floor((float)left / 2);
+                                _state.P3DX[robotID].Pose.ID2Pose.X = centroid.X + FormationSpacing * (float)Math.Floor((float)left / 2);
+                                _state.P3DX[robotID].Pose.ID2Pose.Y = centroid.Y + FormationSpacing * (float)Math.Floor((float)left / 2);
                             }
                         }
                     }
@@ -517,31 +511,29 @@ namespace SimPioneersControl
                     if (_state.P3DX[robotID].FSMstate != OperationsState.Forming)
                     {
                         _state.P3DX[robotID].FSMstate = OperationsState.Forming;
-                        Vector2 _pose2ID2 = new Vector2();
-
-                        _pose2ID2 = CalculateCentroid();
-                        _pose2ID2.X = (float)Math.Round(_pose2ID2.X);
-                        _pose2ID2.Y = (float)Math.Round(_pose2ID2.Y);
+                        Vector2 centroid = CalculateCentroid();
+                        centroid.X = (float)Math.Round(centroid.X);
+                        centroid.Y = (float)Math.Round(centroid.Y);
 
                         if (left == 0)
                         {
-                            _state.P3DX[robotID].Pose.ID2Pose.X = _pose2ID2.X;
-                            _state.P3DX[robotID].Pose.ID2Pose.Y = _pose2ID2.Y;
+                            _state.P3DX[robotID].Pose.ID2Pose.X = centroid.X;
+                            _state.P3DX[robotID].Pose.ID2Pose.Y = centroid.Y;
                         }
                         else if (left % 2 != 0 && right > 0)
                         {
-                            _state.P3DX[robotID].Pose.ID2Pose.X = _pose2ID2.X - FormationSpacing * ((float)Math.Floor((float)left / 2) + 1);
-                            _state.P3DX[robotID].Pose.ID2Pose.Y = _pose2ID2.Y + FormationSpacing * ((float)Math.Floor((float)left / 2) + 1);
+                            _state.P3DX[robotID].Pose.ID2Pose.X = centroid.X - FormationSpacing * ((float)Math.Floor((float)left / 2) + 1);
+                            _state.P3DX[robotID].Pose.ID2Pose.Y = centroid.Y + FormationSpacing * ((float)Math.Floor((float)left / 2) + 1);
                         }
                         else if (left % 2 != 0 && right == 0)
                         {
-                            _state.P3DX[robotID].Pose.ID2Pose.X = _pose2ID2.X;
-                            _state.P3DX[robotID].Pose.ID2Pose.Y = _pose2ID2.Y + FormationSpacing * ((float)Math.Floor((float)left / 2) + 1);
+                            _state.P3DX[robotID].Pose.ID2Pose.X = centroid.X;
+                            _state.P3DX[robotID].Pose.ID2Pose.Y = centroid.Y + FormationSpacing * ((float)Math.Floor((float)left / 2) + 1);
                         }
                         if (left % 2 == 0)
                         {
-                            _state.P3DX[robotID].Pose.ID2Pose.X = _pose2ID2.X + FormationSpacing * (float)Math.Floor((float)left / 2);
-                            _state.P3DX[robotID].Pose.ID2Pose.Y = _pose2ID2.Y + FormationSpacing * (float)Math.Floor((float)left / 2);
+                            _state.P3DX[robotID].Pose.ID2Pose.X = centroid.X + FormationSpacing * (float)Math.Floor((float)left / 2);
+                            _state.P3DX[robotID].Pose.ID2Pose.Y = centroid.Y + FormationSpacing * (float)Math.Floor((float)left / 2);
                         }
                     }
                     break;

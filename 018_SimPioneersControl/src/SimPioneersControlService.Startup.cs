@@ -4,7 +4,7 @@ using Microsoft.Dss.ServiceModel.Dssp;
 using Microsoft.Dss.ServiceModel.DsspServiceBase;
 using submgr = Microsoft.Dss.Services.SubscriptionManager;
 using W3C.Soap;
-using simg = Microsoft.Robotics.Services.ContactSensor.Proxy;
+using bumper = Microsoft.Robotics.Services.ContactSensor.Proxy;
 using drive = Microsoft.Robotics.Services.Drive.Proxy;
 using lrf = Microsoft.Robotics.Services.Sensors.SickLRF.Proxy;
 using Microsoft.Ccr.Adapters.WinForms;
@@ -84,11 +84,11 @@ namespace SimPioneersControl
                         new ExclusiveReceiverGroup(),
                         new ConcurrentReceiverGroup(
                             Arbiter.Receive<drive.Update>(true, _driveNotify[1], DriveHandler_1), //Listen Drive notifications from Enviroment
-                            Arbiter.Receive<simg.Update>(true, _bumpersNotify[1], BumperHandler_1),
+                            Arbiter.Receive<bumper.Update>(true, _bumpersNotify[1], BumperHandler_1),
                             Arbiter.Receive<drive.Update>(true, _driveNotify[2], DriveHandler_2), //Listen Drive notifications from Enviroment
-                            Arbiter.Receive<simg.Update>(true, _bumpersNotify[2], BumperHandler_2),
+                            Arbiter.Receive<bumper.Update>(true, _bumpersNotify[2], BumperHandler_2),
                             Arbiter.Receive<drive.Update>(true, _driveNotify[3], DriveHandler_3), //Listen Drive notifications from Enviroment
-                            Arbiter.Receive<simg.Update>(true, _bumpersNotify[3], BumperHandler_3)
+                            Arbiter.Receive<bumper.Update>(true, _bumpersNotify[3], BumperHandler_3)
                         )
                     )
                 );

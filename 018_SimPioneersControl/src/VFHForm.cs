@@ -9,7 +9,7 @@ namespace SimPioneersControl
 {
     public partial class VFHForm : Form
     {
-        List<int> X = new List<int>();
+        List<int> candidates = new List<int>();
         int s = 0;
         double bestSector = -1;
         
@@ -176,7 +176,7 @@ namespace SimPioneersControl
             g.Clear(Color.Red);
             int origin_y = sector.Height / 2, scalefactor = 59, cons = 0;
 
-            X.Clear();
+            candidates.Clear();
 
             // cons counts consecutive readings at or beyond the threshold and drops back to zero
             // on any nearer reading.
@@ -199,9 +199,9 @@ namespace SimPioneersControl
                     g.DrawLine(new Pen(k), sector.Width - a + vfh.Min4Candid / 2, origin_y - scalefactor, sector.Width - a + vfh.Min4Candid / 2, origin_y + scalefactor);
                     g.DrawLine(new Pen(k), sector.Width - a + 1 + vfh.Min4Candid / 2, origin_y - scalefactor, sector.Width - a + 1 + vfh.Min4Candid / 2, origin_y + scalefactor);
                     g.DrawLine(new Pen(k), sector.Width - a - 1 + vfh.Min4Candid / 2, origin_y - scalefactor, sector.Width - a - 1 + vfh.Min4Candid / 2, origin_y + scalefactor);
-                    // X holds reading indices, not angles. CalcAngle reads X, so it depends on
-                    // this method having run for the current scan.
-                    X.Add(a - vfh.Min4Candid / 2);
+                    // candidates holds reading indices, not angles. CalcAngle reads candidates, so it
+                    // depends on this method having run for the current scan.
+                    candidates.Add(a - vfh.Min4Candid / 2);
                 }
             }
             s = vfh.Min4Candid;
@@ -260,18 +260,18 @@ namespace SimPioneersControl
             t.Item0 = stateType.DistanceMeasurements[180];
             angle2goal = angle2goal * 180 / Math.PI;
 
-            if (X.Count != 0)
+            if (candidates.Count != 0)
             {
                 int ult = 0; //0 is the stare of the vectores
                 if (angle2goal >= -90 && angle2goal <= 90)
                 {
                     // Index to degrees assumes two readings per degree across 180 degrees: index i
                     // maps to i/2 - 90, so the goal at 0 degrees matches index 180.
-                    double val = Math.Abs(angle2goal + 90 - X[0] / 2d);
+                    double val = Math.Abs(angle2goal + 90 - candidates[0] / 2d);
 
-                    for (int a = 1; a < X.Count; a++)
+                    for (int a = 1; a < candidates.Count; a++)
                     {
-                        double val2 = Math.Abs(angle2goal + 90 - X[a] / 2d);
+                        double val2 = Math.Abs(angle2goal + 90 - candidates[a] / 2d);
                         if (val2 < val)
                         {
                             ult = a;
@@ -290,7 +290,7 @@ namespace SimPioneersControl
 
                 // Exactly -180, 180 or a value outside that range reaches here with ult equal to
                 // 0, so the first candidate is used.
-                t.Item1 = X[ult];
+                t.Item1 = candidates[ult];
                 bestSector = t.Item1;
                 // Converts the index back to a heading: index 240 gives 120, then 30 degrees, then
                 // about 0.524 radians.
