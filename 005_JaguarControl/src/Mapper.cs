@@ -177,7 +177,7 @@ namespace JaguarControl
                                 c = 255;
                                 break;
                             case MapMode.Counting :
-                                c = (int)(_mapData[m, k] + 1);
+                                c = _mapData[m, k] + 1;
                                 if (c > 255) c = 255;
                                 break;
                         }
@@ -205,7 +205,7 @@ namespace JaguarControl
                             case MapMode.Counting :
                                 // The int arithmetic and clamp keep the byte from wrapping below
                                 // zero.
-                                c = (int)(_mapData[m, k] - 1);
+                                c = _mapData[m, k] - 1;
                                 if (c < 0) c = 0;
                                 break;
                         }

@@ -396,7 +396,7 @@ namespace SimJaguarsControl
                     _map[id].Add(
                     -(float)(_state.SimJaguar[id].Pose.X_pose) - OffsetX, (float)(_state.SimJaguar[id].Pose.Z_pose) + OffsetZ,
                     (float)(_state.SimJaguar[id].Pose.Yaw) - 90,
-                    (int)_state.SimJaguar[id].Sensors.laserData.DistanceMeasurements.Length,
+                    _state.SimJaguar[id].Sensors.laserData.DistanceMeasurements.Length,
                    _state.SimJaguar[id].Sensors.laserData.DistanceMeasurements);
                     // MapToImage is called again for display. The check only skips display when it
                     // gives null or maps are switched off.
@@ -508,42 +508,42 @@ namespace SimJaguarsControl
                     // a waypoint.
                     if ((_state.SimJaguar[robotID].Pose.X_pose <= (Waypoints[pos].X - PastMark)) && (_state.SimJaguar[robotID].Pose.Z_pose <= (Waypoints[pos].Z - PastMark)))
                     {
-                        newwp.X = (int)(Waypoints[pos].X - 1);
-                        newwp.Z = (int)(Waypoints[pos].Z - 1);
+                        newwp.X = Waypoints[pos].X - 1;
+                        newwp.Z = Waypoints[pos].Z - 1;
                         newwp.Steps = 0;
                         Waypoints.Add(newwp);
                     }
                     else if ((_state.SimJaguar[robotID].Pose.X_pose >= (Waypoints[pos].X + PastMark)) && (_state.SimJaguar[robotID].Pose.Z_pose >= (Waypoints[pos].Z + PastMark)))
                     {
-                        newwp.X = (int)(Waypoints[pos].X + 1);
-                        newwp.Z = (int)(Waypoints[pos].Z + 1);
+                        newwp.X = Waypoints[pos].X + 1;
+                        newwp.Z = Waypoints[pos].Z + 1;
                         newwp.Steps = 0;
                         Waypoints.Add(newwp);
                     }
                     else if ((_state.SimJaguar[robotID].Pose.X_pose <= (Waypoints[pos].X - PastMark)) && (_state.SimJaguar[robotID].Pose.Z_pose >= (Waypoints[pos].Z + PastMark)))
                     {
-                        newwp.X = (int)(Waypoints[pos].X - 1);
-                        newwp.Z = (int)(Waypoints[pos].Z + 1);
+                        newwp.X = Waypoints[pos].X - 1;
+                        newwp.Z = Waypoints[pos].Z + 1;
                         newwp.Steps = 0;
                         Waypoints.Add(newwp);
                     }
                     else if ((_state.SimJaguar[robotID].Pose.X_pose >= (Waypoints[pos].X + PastMark)) && (_state.SimJaguar[robotID].Pose.Z_pose <= (Waypoints[pos].Z - PastMark)))
                     {
-                        newwp.X = (int)(Waypoints[pos].X + 1);
-                        newwp.Z = (int)(Waypoints[pos].Z - 1);
+                        newwp.X = Waypoints[pos].X + 1;
+                        newwp.Z = Waypoints[pos].Z - 1;
                         newwp.Steps = 0;
                         Waypoints.Add(newwp);
                     }
                     else if ((_state.SimJaguar[robotID].Pose.X_pose <= (Waypoints[pos].X - PastMark)))
                     {
-                        newwp.X = (int)(Waypoints[pos].X - 1);
+                        newwp.X = Waypoints[pos].X - 1;
                         newwp.Z = Waypoints[pos].Z;
                         newwp.Steps = 0;
                         Waypoints.Add(newwp);
                     }
                     else if ((_state.SimJaguar[robotID].Pose.X_pose >= (Waypoints[pos].X + PastMark)))
                     {
-                        newwp.X = (int)(Waypoints[pos].X + 1);
+                        newwp.X = Waypoints[pos].X + 1;
                         newwp.Z = Waypoints[pos].Z;
                         newwp.Steps = 0;
                         Waypoints.Add(newwp);
@@ -551,14 +551,14 @@ namespace SimJaguarsControl
                     else if ((_state.SimJaguar[robotID].Pose.Z_pose <= (Waypoints[pos].Z - PastMark)))
                     {
                         newwp.X = Waypoints[pos].X;
-                        newwp.Z = (int)(Waypoints[pos].Z - 1);
+                        newwp.Z = Waypoints[pos].Z - 1;
                         newwp.Steps = 0;
                         Waypoints.Add(newwp);
                     }
                     else if ((_state.SimJaguar[robotID].Pose.Z_pose >= (Waypoints[pos].Z + PastMark)))
                     {
                         newwp.X = Waypoints[pos].X;
-                        newwp.Z = (int)(Waypoints[pos].Z + 1);
+                        newwp.Z = Waypoints[pos].Z + 1;
                         newwp.Steps = 0;
                         Waypoints.Add(newwp);
                     }
@@ -587,8 +587,7 @@ namespace SimJaguarsControl
                         boxProperties.DiffuseColor = new Microsoft.Robotics.PhysicalModel.Vector4(0, 0, 20, 0);
 
 
-                    SingleShapeEntity addedCube = new SingleShapeEntity();
-                    addedCube = new SingleShapeEntity(
+                    SingleShapeEntity addedCube = new SingleShapeEntity(
                     new BoxShape(boxProperties),
                     new Microsoft.Robotics.PhysicalModel.Vector3(Waypoints[Waypoints.Count - 1].X, 0.009f, Waypoints[Waypoints.Count - 1].Z));
                     // Each marker needs a distinct entity name, e.g. Point_1, Point_2, because the

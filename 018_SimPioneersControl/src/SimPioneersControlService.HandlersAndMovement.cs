@@ -331,42 +331,42 @@ namespace SimPioneersControl
                 {                    
                     if ((_state.P3DX[robotID].Pose.X_pose <= Waypoints[nearestpoint].X - 0.50f) && (_state.P3DX[robotID].Pose.Z_pose <= Waypoints[nearestpoint].Z - 0.50f))
                     {
-                        newpoint.X = (int)(Waypoints[nearestpoint].X - 1);
-                        newpoint.Z = (int)(Waypoints[nearestpoint].Z - 1);
+                        newpoint.X = Waypoints[nearestpoint].X - 1;
+                        newpoint.Z = Waypoints[nearestpoint].Z - 1;
                         newpoint.Steps = 0;
                         Waypoints.Add(newpoint);
                     }
                     else if ((_state.P3DX[robotID].Pose.X_pose >= Waypoints[nearestpoint].X + 0.50f) && (_state.P3DX[robotID].Pose.Z_pose >= Waypoints[nearestpoint].Z + 0.50f))
                     {
-                        newpoint.X = (int)(Waypoints[nearestpoint].X + 1);
-                        newpoint.Z = (int)(Waypoints[nearestpoint].Z + 1);
+                        newpoint.X = Waypoints[nearestpoint].X + 1;
+                        newpoint.Z = Waypoints[nearestpoint].Z + 1;
                         newpoint.Steps = 0;
                         Waypoints.Add(newpoint);
                     }
                     else if ((_state.P3DX[robotID].Pose.X_pose <= Waypoints[nearestpoint].X - 0.50f) && (_state.P3DX[robotID].Pose.Z_pose >= Waypoints[nearestpoint].Z + 0.50f))
                     {
-                        newpoint.X = (int)(Waypoints[nearestpoint].X - 1);
-                        newpoint.Z = (int)(Waypoints[nearestpoint].Z + 1);
+                        newpoint.X = Waypoints[nearestpoint].X - 1;
+                        newpoint.Z = Waypoints[nearestpoint].Z + 1;
                         newpoint.Steps = 0;
                         Waypoints.Add(newpoint);
                     }
                     else if ((_state.P3DX[robotID].Pose.X_pose >= Waypoints[nearestpoint].X + 0.50f) && (_state.P3DX[robotID].Pose.Z_pose <= Waypoints[nearestpoint].Z - 0.50f))
                     {
-                        newpoint.X = (int)(Waypoints[nearestpoint].X + 1);
-                        newpoint.Z = (int)(Waypoints[nearestpoint].Z - 1);
+                        newpoint.X = Waypoints[nearestpoint].X + 1;
+                        newpoint.Z = Waypoints[nearestpoint].Z - 1;
                         newpoint.Steps = 0;
                         Waypoints.Add(newpoint);
                     }
                     else if ((_state.P3DX[robotID].Pose.X_pose <= Waypoints[nearestpoint].X - 0.50f))
                     {
-                        newpoint.X = (int)(Waypoints[nearestpoint].X - 1);
+                        newpoint.X = Waypoints[nearestpoint].X - 1;
                         newpoint.Z = Waypoints[nearestpoint].Z;
                         newpoint.Steps = 0;
                         Waypoints.Add(newpoint);
                     }
                     else if ((_state.P3DX[robotID].Pose.X_pose >= Waypoints[nearestpoint].X + 0.50f))
                     {
-                        newpoint.X = (int)(Waypoints[nearestpoint].X + 1);
+                        newpoint.X = Waypoints[nearestpoint].X + 1;
                         newpoint.Z = Waypoints[nearestpoint].Z;
                         newpoint.Steps = 0;
                         Waypoints.Add(newpoint);
@@ -374,14 +374,14 @@ namespace SimPioneersControl
                     else if ((_state.P3DX[robotID].Pose.Z_pose <= Waypoints[nearestpoint].Z - 0.50f))
                     {
                         newpoint.X = Waypoints[nearestpoint].X;
-                        newpoint.Z = (int)(Waypoints[nearestpoint].Z - 1);
+                        newpoint.Z = Waypoints[nearestpoint].Z - 1;
                         newpoint.Steps = 0;
                         Waypoints.Add(newpoint);
                     }
                     else if ((_state.P3DX[robotID].Pose.Z_pose >= Waypoints[nearestpoint].Z + 0.50f))
                     {
                         newpoint.X = Waypoints[nearestpoint].X;
-                        newpoint.Z = (int)(Waypoints[nearestpoint].Z + 1);
+                        newpoint.Z = Waypoints[nearestpoint].Z + 1;
                         newpoint.Steps = 0;
                         Waypoints.Add(newpoint);
                     }
@@ -409,8 +409,7 @@ namespace SimPioneersControl
                     else if (robotID == 2) dimpoint.DiffuseColor = new Vector4(0, 20, 0, 0);
                     else dimpoint.DiffuseColor = new Vector4(0, 0, 20, 0);
 
-                    SingleShapeEntity point = new SingleShapeEntity();
-                    point = new SingleShapeEntity(new BoxShape(dimpoint),new Vector3((float)_state.P3DX[robotID].Waypoints.Points[_state.P3DX[robotID].Waypoints.Points.Count-1].X, 0.009f, (float)_state.P3DX[robotID].Waypoints.Points[_state.P3DX[robotID].Waypoints.Points.Count-1].Z));
+                    SingleShapeEntity point = new SingleShapeEntity(new BoxShape(dimpoint),new Vector3(_state.P3DX[robotID].Waypoints.Points[_state.P3DX[robotID].Waypoints.Points.Count-1].X, 0.009f, _state.P3DX[robotID].Waypoints.Points[_state.P3DX[robotID].Waypoints.Points.Count-1].Z));
                     point.State.Name = GetStringWithUniquePostfix("Point");
                     _simEnginePort.Insert(point);
                     _state.P3DX[robotID].Waypoints.ID = point;
@@ -607,8 +606,8 @@ namespace SimPioneersControl
 
             // Wheel speeds are the requested speed divided by ControlledZone, the same scale
             // Translate applies to distance.
-            request.LeftWheelSpeed = (double)speed / ControlledZone;
-            request.RightWheelSpeed = (double)speed / ControlledZone;
+            request.LeftWheelSpeed = speed / ControlledZone;
+            request.RightWheelSpeed = speed / ControlledZone;
 
             // While a DriveDistance or RotateDegrees runs, nothing is sent and null is returned,
             // so callers must check for null. The enable request is posted without waiting for its
@@ -666,7 +665,7 @@ namespace SimPioneersControl
             if (angle != 0)
             {
                 rotate = new RotateDegreesRequest();
-                rotate.Degrees = (double)angle;
+                rotate.Degrees = angle;
                 rotate.Power = 0.15f;
                 if (!_state.P3DX[robotID].DriveInProcess)
                 {

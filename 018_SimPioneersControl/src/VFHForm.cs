@@ -137,7 +137,7 @@ namespace SimPioneersControl
         public void PolarToImage(Microsoft.Robotics.Services.Sensors.SickLRF.Proxy.State stateType, VFH vfh)
         {
             Bitmap polar = new System.Drawing.Bitmap(stateType.DistanceMeasurements.Length, 100);
-            Graphics g = Graphics.FromImage((Bitmap)polar);
+            Graphics g = Graphics.FromImage(polar);
             g.Clear(Color.White);
             int origin_y = polar.Height / 2;
 
@@ -172,7 +172,7 @@ namespace SimPioneersControl
         public void OptimalToImage(Microsoft.Robotics.Services.Sensors.SickLRF.Proxy.State stateType, VFH vfh)
         {
             Bitmap sector = new Bitmap(stateType.DistanceMeasurements.Length, 100);
-            Graphics g = Graphics.FromImage((Bitmap)sector);
+            Graphics g = Graphics.FromImage(sector);
             g.Clear(Color.Red);
             int origin_y = sector.Height / 2, scalefactor = 59, cons = 0;
 

@@ -66,8 +66,6 @@ namespace Microsoft.Robotics.Simulation.Engine
     /// <summary>One shape; a box stands axis-aligned, centred at the entity's position.</summary>
     public class SingleShapeEntity : VisualEntity
     {
-        public SingleShapeEntity() { }
-
         public SingleShapeEntity(Shape shape, Vector3 initialPosition)
         {
             Shape = shape;
