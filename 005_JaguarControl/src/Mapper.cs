@@ -125,7 +125,7 @@ namespace JaguarControl
             {
                 // Ranges arrive in millimetres; zero or anything at or beyond range_max is treated
                 // as no return, so the ray is traced to range_max with no obstacle marked.
-                range = ranges[i]/1000.0;
+                range = ranges[i] / (double)_range_factor;
                 if (range >= max_range || range == 0.0)
                 {
                     range = max_range;

@@ -804,9 +804,9 @@ namespace PioneerControl
             }
 
             //possible collision           
-            if (laserData.DistanceMeasurements[xForNearestObstacle] < 550 ||
-                laserData.DistanceMeasurements[zeroForNearestObstacle] < 550 ||
-                laserData.DistanceMeasurements[x2ForNearestObstacle] < 550)
+            if (laserData.DistanceMeasurements[xForNearestObstacle] < CorridorWidth ||
+                laserData.DistanceMeasurements[zeroForNearestObstacle] < CorridorWidth ||
+                laserData.DistanceMeasurements[x2ForNearestObstacle] < CorridorWidth)
             {
                 if (side == "left")                
                 {

@@ -95,7 +95,7 @@ namespace SimPioneersControl
                 int minimum = 3;
                 int numReady = 0;
                 int numPoliceForce = 0;
-                for (int n = 1; n <= 3; n++)
+                for (int n = 1; n <= num_of_robots; n++)
                 {
                     if (_state.P3DX[n].FSMstate == OperationsState.FlockingReady)
                     {
@@ -155,7 +155,7 @@ namespace SimPioneersControl
             double desiredX = 0;
             double desiredY = 0;
             double distance = 0;
-            for (int k = 1; k <= 3; k++)
+            for (int k = 1; k <= num_of_robots; k++)
             {
                 // numBefore counts police robots with a lower ID and picks the slot. numAfter is
                 // used only by the diamond, to tell whether a robot is last.
@@ -297,7 +297,7 @@ namespace SimPioneersControl
                 int numberAlreadyDocked = 0;
 
                 //We verify or declare if we need to disperse based on globaly known variables
-                for (int i = 1; i <= 3; i++)
+                for (int i = 1; i <= num_of_robots; i++)
                 {
                     if (_state.P3DX[i].Role == Role.PoliceForce && _state.P3DX[i].FSMstate == OperationsState.Dispersed)
                         numberOfDispersedRobots++;

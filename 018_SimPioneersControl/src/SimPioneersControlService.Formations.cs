@@ -363,7 +363,7 @@ namespace SimPioneersControl
 
             // Robots are indexed 1 to 3 in P3DX. The robot itself is excluded by i != robotID, and
             // only PoliceForce peers are counted.
-            for (int i = 1; i <= 3; i++)
+            for (int i = 1; i <= num_of_robots; i++)
             {
                 targetDist = CalculateDistance(_state.P3DX[i].Pose.X_pose, _state.P3DX[i].Pose.Z_pose, robotID);
                 // The range is activeZone divided by ControlledZone, so changing either constant
@@ -488,7 +488,7 @@ namespace SimPioneersControl
             bool move = false;
 
             // aggregate using heading without left or right consideration
-            for (int i = 1; i <= 3; i++)
+            for (int i = 1; i <= num_of_robots; i++)
             {
                 if (robotID != i && _state.P3DX[i].Role == Role.PoliceForce)
                 {
@@ -559,7 +559,7 @@ namespace SimPioneersControl
                 // Forming is counted for every robot, whatever its role, while the other two
                 // counts include PoliceForce robots only.
                 int forming = 0;       // number of peers executing disperse or aggregate states to preserve collective coordination  
-                for (int i = 1; i <= 3; i++)
+                for (int i = 1; i <= num_of_robots; i++)
                 {
                     if (_state.P3DX[i].Role == Role.PoliceForce && _state.P3DX[i].FSMstate == OperationsState.Aggregated) aggregated++;
                     if (_state.P3DX[i].Role == Role.PoliceForce) police++;
@@ -620,7 +620,7 @@ namespace SimPioneersControl
                 int police = 0;        // number of police peers 
                 int forming = 0;       // number of peers executing disperse or aggregate states to preserve collective coordination  
 
-                for (int i = 1; i <= 3; i++)
+                for (int i = 1; i <= num_of_robots; i++)
                 {
                     if (_state.P3DX[i].Role == Role.PoliceForce && _state.P3DX[i].FSMstate == OperationsState.Aggregated) aggregated++;
                     if (_state.P3DX[i].Role == Role.PoliceForce) police++;
@@ -672,7 +672,7 @@ namespace SimPioneersControl
                 int police = 0;        // number of police peers 
                 int forming = 0;       // number of peers executing disperse or aggregate states to preserve collective coordination  
 
-                for (int i = 1; i <= 3; i++)
+                for (int i = 1; i <= num_of_robots; i++)
                 {
                     if (_state.P3DX[i].Role == Role.PoliceForce && _state.P3DX[i].FSMstate == OperationsState.Aggregated) aggregated++;
                     if (_state.P3DX[i].Role == Role.PoliceForce) police++;
@@ -722,7 +722,7 @@ namespace SimPioneersControl
                 int police = 0;        // number of police peers    
                 int forming = 0;       // number of peers executing disperse or aggregate states to preserve collective coordination  
 
-                for (int i = 1; i <= 3; i++)
+                for (int i = 1; i <= num_of_robots; i++)
                 {
                     if (_state.P3DX[i].Role == Role.PoliceForce && _state.P3DX[i].FSMstate == OperationsState.Aggregated) aggregated++;
                     if (_state.P3DX[i].Role == Role.PoliceForce) police++;

@@ -685,7 +685,7 @@ namespace SimPioneersControl
                 StopTurning(robotID);
                 StopTranslating(robotID);
                 // Check corner with moving back rather than forward
-                if (NearestDistance <= 670 || _state.P3DX[robotID].Sensors.LRF.DistanceMeasurements[330] <= 670 || _state.P3DX[robotID].Sensors.LRF.DistanceMeasurements[180] <= 670 || _state.P3DX[robotID].Sensors.LRF.DistanceMeasurements[FieldOfView] <= 670)
+                if (NearestDistance <= AwareOfObstacleDistance || _state.P3DX[robotID].Sensors.LRF.DistanceMeasurements[330] <= AwareOfObstacleDistance || _state.P3DX[robotID].Sensors.LRF.DistanceMeasurements[180] <= AwareOfObstacleDistance || _state.P3DX[robotID].Sensors.LRF.DistanceMeasurements[FieldOfView] <= AwareOfObstacleDistance)
                 {
                     Translate(-700, robotID);
                 }
@@ -693,11 +693,11 @@ namespace SimPioneersControl
             }
 
             // Proximity-based avoidance
-            if (NearestDistance < 670)
+            if (NearestDistance < AwareOfObstacleDistance)
             {
                 // Below 223 the robot first backs away 350 and still turns afterwards.
                 if (NearestDistance < 223)
-                    Translate(-350, robotID);
+                    Translate(-BackupDistance, robotID);
 
 
                 // Turns by the index's offset from 180: index 200 gives -20, and index 150 gives

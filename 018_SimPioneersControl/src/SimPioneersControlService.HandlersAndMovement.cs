@@ -207,7 +207,7 @@ namespace SimPioneersControl
             int members = 0;
             // Formation = Centroid (position) of the squad
 
-            for (int i = 1; i <= 3; i++)
+            for (int i = 1; i <= num_of_robots; i++)
             {
                 if (_state.P3DX[i].Role == Role.PoliceForce)
                 {
@@ -309,7 +309,7 @@ namespace SimPioneersControl
                 }
                 // A match means both axes are within 0.50 of the point, bounds included, which is
                 // a 1 by 1 square around it. Example: pose (2.4, 3.5) matches point (2, 3).
-                if ((_state.P3DX[robotID].Pose.X_pose - 0.50 <= Waypoints[i].X && _state.P3DX[robotID].Pose.X_pose + 0.50 >= Waypoints[i].X) && (_state.P3DX[robotID].Pose.Z_pose - 0.50 <= Waypoints[i].Z && _state.P3DX[robotID].Pose.Z_pose + 0.50 >= Waypoints[i].Z))
+                if ((_state.P3DX[robotID].Pose.X_pose - PastMark <= Waypoints[i].X && _state.P3DX[robotID].Pose.X_pose + PastMark >= Waypoints[i].X) && (_state.P3DX[robotID].Pose.Z_pose - PastMark <= Waypoints[i].Z && _state.P3DX[robotID].Pose.Z_pose + PastMark >= Waypoints[i].Z))
                 {
                     Waypoints[i].Steps++;
                     WayKey = i;
@@ -329,56 +329,56 @@ namespace SimPioneersControl
                 // (1, 2).
                 if (Waypoints.Count != 0 && euclideandist < 1.5)
                 {                    
-                    if ((_state.P3DX[robotID].Pose.X_pose <= Waypoints[nearestpoint].X - 0.50f) && (_state.P3DX[robotID].Pose.Z_pose <= Waypoints[nearestpoint].Z - 0.50f))
+                    if ((_state.P3DX[robotID].Pose.X_pose <= Waypoints[nearestpoint].X - PastMark) && (_state.P3DX[robotID].Pose.Z_pose <= Waypoints[nearestpoint].Z - PastMark))
                     {
                         newpoint.X = Waypoints[nearestpoint].X - 1;
                         newpoint.Z = Waypoints[nearestpoint].Z - 1;
                         newpoint.Steps = 0;
                         Waypoints.Add(newpoint);
                     }
-                    else if ((_state.P3DX[robotID].Pose.X_pose >= Waypoints[nearestpoint].X + 0.50f) && (_state.P3DX[robotID].Pose.Z_pose >= Waypoints[nearestpoint].Z + 0.50f))
+                    else if ((_state.P3DX[robotID].Pose.X_pose >= Waypoints[nearestpoint].X + PastMark) && (_state.P3DX[robotID].Pose.Z_pose >= Waypoints[nearestpoint].Z + PastMark))
                     {
                         newpoint.X = Waypoints[nearestpoint].X + 1;
                         newpoint.Z = Waypoints[nearestpoint].Z + 1;
                         newpoint.Steps = 0;
                         Waypoints.Add(newpoint);
                     }
-                    else if ((_state.P3DX[robotID].Pose.X_pose <= Waypoints[nearestpoint].X - 0.50f) && (_state.P3DX[robotID].Pose.Z_pose >= Waypoints[nearestpoint].Z + 0.50f))
+                    else if ((_state.P3DX[robotID].Pose.X_pose <= Waypoints[nearestpoint].X - PastMark) && (_state.P3DX[robotID].Pose.Z_pose >= Waypoints[nearestpoint].Z + PastMark))
                     {
                         newpoint.X = Waypoints[nearestpoint].X - 1;
                         newpoint.Z = Waypoints[nearestpoint].Z + 1;
                         newpoint.Steps = 0;
                         Waypoints.Add(newpoint);
                     }
-                    else if ((_state.P3DX[robotID].Pose.X_pose >= Waypoints[nearestpoint].X + 0.50f) && (_state.P3DX[robotID].Pose.Z_pose <= Waypoints[nearestpoint].Z - 0.50f))
+                    else if ((_state.P3DX[robotID].Pose.X_pose >= Waypoints[nearestpoint].X + PastMark) && (_state.P3DX[robotID].Pose.Z_pose <= Waypoints[nearestpoint].Z - PastMark))
                     {
                         newpoint.X = Waypoints[nearestpoint].X + 1;
                         newpoint.Z = Waypoints[nearestpoint].Z - 1;
                         newpoint.Steps = 0;
                         Waypoints.Add(newpoint);
                     }
-                    else if ((_state.P3DX[robotID].Pose.X_pose <= Waypoints[nearestpoint].X - 0.50f))
+                    else if ((_state.P3DX[robotID].Pose.X_pose <= Waypoints[nearestpoint].X - PastMark))
                     {
                         newpoint.X = Waypoints[nearestpoint].X - 1;
                         newpoint.Z = Waypoints[nearestpoint].Z;
                         newpoint.Steps = 0;
                         Waypoints.Add(newpoint);
                     }
-                    else if ((_state.P3DX[robotID].Pose.X_pose >= Waypoints[nearestpoint].X + 0.50f))
+                    else if ((_state.P3DX[robotID].Pose.X_pose >= Waypoints[nearestpoint].X + PastMark))
                     {
                         newpoint.X = Waypoints[nearestpoint].X + 1;
                         newpoint.Z = Waypoints[nearestpoint].Z;
                         newpoint.Steps = 0;
                         Waypoints.Add(newpoint);
                     }
-                    else if ((_state.P3DX[robotID].Pose.Z_pose <= Waypoints[nearestpoint].Z - 0.50f))
+                    else if ((_state.P3DX[robotID].Pose.Z_pose <= Waypoints[nearestpoint].Z - PastMark))
                     {
                         newpoint.X = Waypoints[nearestpoint].X;
                         newpoint.Z = Waypoints[nearestpoint].Z - 1;
                         newpoint.Steps = 0;
                         Waypoints.Add(newpoint);
                     }
-                    else if ((_state.P3DX[robotID].Pose.Z_pose >= Waypoints[nearestpoint].Z + 0.50f))
+                    else if ((_state.P3DX[robotID].Pose.Z_pose >= Waypoints[nearestpoint].Z + PastMark))
                     {
                         newpoint.X = Waypoints[nearestpoint].X;
                         newpoint.Z = Waypoints[nearestpoint].Z + 1;
@@ -431,7 +431,7 @@ namespace SimPioneersControl
             // Counts police robots with higher IDs; only the diamond uses it. The robot itself is
             // counted on neither side.
             int right = 0;
-            for (int i = 1; i <= 3; i++)
+            for (int i = 1; i <= num_of_robots; i++)
             {
                 if (i < robotID && _state.P3DX[i].Role == Role.PoliceForce)
                     left++;

@@ -35,21 +35,21 @@ namespace SimPioneersControl
             _p3dx[m] = (DifferentialDriveEntity)ins.Body;
 
             //Binding motor
-            _drivePort[m] = ServiceForwarder<drive.DriveOperations>("dssp.tcp://" + localhost + ":50001/p3dxdrive_" + m + "/drive");
+            _drivePort[m] = ServiceForwarder<drive.DriveOperations>("dssp.tcp://" + localhost + ":" + tcpport + "/p3dxdrive_" + m + "/drive");
             // The URIs are built from m, so the simulated services must be running under those
             // names on port 50001 of localhost. Each subscription feeds that robot's own notify
             // port.
             _drivePort[m].Subscribe(_driveNotify[m]);
 
             //Binding lrf
-            _lrfPort[m] = ServiceForwarder<sicklrf.SickLRFOperations>("dssp.tcp://" + localhost + ":50001/p3dxsick_" + m + "/sicklrf");
+            _lrfPort[m] = ServiceForwarder<sicklrf.SickLRFOperations>("dssp.tcp://" + localhost + ":" + tcpport + "/p3dxsick_" + m + "/sicklrf");
             _lrfPort[m].Subscribe(_lrfNotify[m]);
 
             //Binding webcam
-            _webcamPort[m] = ServiceForwarder<webcam.WebCamOperations>("dssp.tcp://" + localhost + ":50001/p3dxwebcam_" + m + "/webcamservice");
+            _webcamPort[m] = ServiceForwarder<webcam.WebCamOperations>("dssp.tcp://" + localhost + ":" + tcpport + "/p3dxwebcam_" + m + "/webcamservice");
 
             //Binding bumpers
-            _bumpersPort[m] = ServiceForwarder<bumper.ContactSensorArrayOperations>("dssp.tcp://" + localhost + ":50001/p3dxbumpers_" + m + "/contactsensor");
+            _bumpersPort[m] = ServiceForwarder<bumper.ContactSensorArrayOperations>("dssp.tcp://" + localhost + ":" + tcpport + "/p3dxbumpers_" + m + "/contactsensor");
             _bumpersPort[m].Subscribe(_bumpersNotify[m]);
 
             // The console colour is reset to Gray afterwards, not to the colour that was set

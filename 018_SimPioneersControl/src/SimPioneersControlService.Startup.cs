@@ -32,7 +32,7 @@ namespace SimPioneersControl
             _state = new State();
             _state.Initialize();
             //Creates internal representations of all Pioneer 3 DX robots
-            for (int r = 1; r <= 3; r++)
+            for (int r = 1; r <= num_of_robots; r++)
             {
                 // Robots are numbered 1 to 3 to match the port indices used by the handlers below.
                 WakeUp(r);
@@ -138,7 +138,7 @@ namespace SimPioneersControl
             AddCameras();
             // Robot n starts at x = n - 2, so robots 1, 2 and 3 sit at x = -1, 0 and 1, each 0.1
             // above the ground plane.
-            for (int n = 1; n <= 3; n++) AddPioneer3DXRobot(new Vector3(n - 2, 0.1f, 0));
+            for (int n = 1; n <= num_of_robots; n++) AddPioneer3DXRobot(new Vector3(n - 2, 0.1f, 0));
         }
     }
 }
