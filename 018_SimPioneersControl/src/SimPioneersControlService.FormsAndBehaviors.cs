@@ -530,7 +530,7 @@ namespace SimPioneersControl
                 adjacent2 = 210;
                 adjacent3 = 240;
                 adjacent4 = 270;
-                side2 = MinObstacleDistance;
+                side2 = 300;
                 side2Adj = 330;
                 side2Adj2 = 360;
             }
@@ -542,7 +542,7 @@ namespace SimPioneersControl
                 adjacent3 = 120;
                 adjacent4 = 90;
                 side2 = 60;
-                side2Adj = FieldOfView;
+                side2Adj = 30;
                 side2Adj2 = 0;
             }
 
@@ -604,7 +604,7 @@ namespace SimPioneersControl
             {
                 if (side == "left")
                 {
-                    Turn(DegreesTolerance, robotID);
+                    Turn(10.0, robotID);
                 }
                 else
                 {
@@ -679,13 +679,13 @@ namespace SimPioneersControl
                                   180 / Math.PI;
 
                 // Everything is stopped first. The robot then backs 700 if anything within 670
-                // lies at the nearest point or at indices 330, 180 or FieldOfView, and otherwise
+                // lies at the nearest point or at indices 330, 180 or 30, and otherwise
                 // moves forward 700.
                 StopMoving(robotID);
                 StopTurning(robotID);
                 StopTranslating(robotID);
                 // Check corner with moving back rather than forward
-                if (NearestDistance <= AwareOfObstacleDistance || _state.P3DX[robotID].Sensors.LRF.DistanceMeasurements[330] <= AwareOfObstacleDistance || _state.P3DX[robotID].Sensors.LRF.DistanceMeasurements[180] <= AwareOfObstacleDistance || _state.P3DX[robotID].Sensors.LRF.DistanceMeasurements[FieldOfView] <= AwareOfObstacleDistance)
+                if (NearestDistance <= AwareOfObstacleDistance || _state.P3DX[robotID].Sensors.LRF.DistanceMeasurements[330] <= AwareOfObstacleDistance || _state.P3DX[robotID].Sensors.LRF.DistanceMeasurements[180] <= AwareOfObstacleDistance || _state.P3DX[robotID].Sensors.LRF.DistanceMeasurements[30] <= AwareOfObstacleDistance)
                 {
                     Translate(-700, robotID);
                 }

@@ -260,7 +260,7 @@ namespace SimPioneersControl
 
                 // Check if robot is closing in over right corner
                 else if ((_state.P3DX[robotID].Sensors.LRF.DistanceMeasurements[0] < 600 ||
-                    _state.P3DX[robotID].Sensors.LRF.DistanceMeasurements[FieldOfView] < 600) &&
+                    _state.P3DX[robotID].Sensors.LRF.DistanceMeasurements[30] < 600) &&
                     (_state.P3DX[robotID].Sensors.LRF.DistanceMeasurements[80] < 850 ||
                     _state.P3DX[robotID].Sensors.LRF.DistanceMeasurements[100] < 850) &&
                     (_state.P3DX[robotID].Sensors.LRF.DistanceMeasurements[150] < 600 ||
