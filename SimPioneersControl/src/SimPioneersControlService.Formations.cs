@@ -502,12 +502,13 @@ namespace SimPioneersControl
             // The mean is taken over unit heading vectors, this robot's included. With no
             // PoliceForce peers, the target is simply its own heading.
             targetHeading = Math.Atan2(sinSum, cosSum) * 180 / Math.PI;
+            double headingError = Math.IEEERemainder(targetHeading - _state.P3DX[robotID].Pose.Heading, 360);
             if (move == false) // if everyone on place, only target turns
             {
                 // Turns by the signed difference from own to target heading, wrapped to ±180. For
                 // example, own 30 and target 20 give Turn(-10), while own 22 and
                 // target 20 are within 5 and stop instead.
-                if (Math.Abs(Math.IEEERemainder(targetHeading - _state.P3DX[robotID].Pose.Heading, 360)) > tolerance) Turn(Math.IEEERemainder(targetHeading - _state.P3DX[robotID].Pose.Heading, 360), robotID);
+                if (Math.Abs(headingError) > tolerance) Turn(headingError, robotID);
                 else
                 {
                     StopMoving(robotID); // inmediately
@@ -531,7 +532,7 @@ namespace SimPioneersControl
                 }    
                 else
                 { // if everyone on place, only target turns
-                    if (Math.Abs(Math.IEEERemainder(targetHeading - _state.P3DX[robotID].Pose.Heading, 360)) > tolerance) Turn(Math.IEEERemainder(targetHeading - _state.P3DX[robotID].Pose.Heading, 360), robotID);
+                    if (Math.Abs(headingError) > tolerance) Turn(headingError, robotID);
                     else
                     {
                         StopMoving(robotID); // inmediately

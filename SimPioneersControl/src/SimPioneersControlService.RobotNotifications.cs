@@ -245,8 +245,7 @@ namespace SimPioneersControl
         {
             _driveCompletion[2].Post(rotate.Body.RotateDegreesStage);
             drive.SetDriveSpeedRequest driveCommand = new drive.SetDriveSpeedRequest();
-            // Same rule as robot 1: only a negative angle takes the
-            // else branch.
+            // Same rule as robot 1: only a negative angle takes the else branch.
             if (rotate.Body.Degrees >= 0)
             {
                 driveCommand.LeftWheelSpeed = _state.P3DX[2].leftSpeed;
@@ -380,8 +379,7 @@ namespace SimPioneersControl
         {
             _driveCompletion[3].Post(rotate.Body.RotateDegreesStage);
             drive.SetDriveSpeedRequest driveCommand = new drive.SetDriveSpeedRequest();
-            // Same rule as robot 1: only a negative angle takes the
-            // else branch.
+            // Same rule as robot 1: only a negative angle takes the else branch.
             if (rotate.Body.Degrees >= 0)
             {
                 driveCommand.LeftWheelSpeed = _state.P3DX[3].leftSpeed;
