@@ -244,9 +244,9 @@ namespace SimPioneers.Tests
 
                 // A turn by a negative angle sets the last commanded speeds the other way round:
                 // left wheel backward, right wheel forward
-                object robot = ((Array)Field(host, "_state").GetType().GetProperty("P3DX").GetValue(Field(host, "_state"), null)).GetValue(2);
-                robot.GetType().GetField("leftSpeed").SetValue(robot, 0.3);
-                robot.GetType().GetField("rightSpeed").SetValue(robot, 0.3);
+                global::SimPioneersControl.Robot robot = ((global::SimPioneersControl.State)Field(host, "_state")).P3DX[2];
+                robot.leftSpeed = 0.3;
+                robot.rightSpeed = 0.3;
                 turn.Degrees = -90;
                 wheels.RotateDegrees(turn);
                 drive.DriveDifferentialTwoWheelState wheeling = Until(delegate { return Answer(sim.Get()).P3DX[2].DriveState; },
