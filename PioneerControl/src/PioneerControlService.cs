@@ -736,7 +736,7 @@ namespace PioneerControl
             //situations but not very efficient
             if(yForNearestObstacle < ControlledZone) 
             {
-                if (yForNearestObstacle < ObstacleDistance) Translate(100);                
+                if (yForNearestObstacle < ObstacleDistance) Translate(BackupDistance);                
                 // Ray index 180 is treated as straight ahead. The robot turns away by the index
                 // offset. Example: index 200 gives a turn of -20, and index 150 gives a turn of
                 // +30.

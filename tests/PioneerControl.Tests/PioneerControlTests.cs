@@ -178,6 +178,28 @@ namespace Pioneer.Tests
         }
 
         [Fact]
+        public void SafeWander_BacksAwayFromAnObstacleInsideTheObstacleDistance()
+        {
+            PioneerControlOperations pioneer;
+            using (ServiceHost host = Start(50419, out pioneer))
+            {
+                // The wall ahead is at X = 6000 and the bumper touches it at 5750: stop with it 480 mm ahead,
+                // before its left front rays see a corner there.
+                // At 150 mm/s that takes about 17 s, so wait twice.
+                Command(pioneer, "Go Forward");
+                Func<arcos.ArcosCoreInformation, bool> close = delegate(arcos.ArcosCoreInformation p) { return p.XPos >= 5520; };
+                Until(delegate { return Pose(host); }, close);
+                Until(delegate { return Pose(host); }, close);
+                Command(pioneer, "Safe Wander");
+                arcos.ArcosCoreInformation near = Pose(host);
+                // Backing off comes before any turn away, so the robot still faces the wall.
+                Func<arcos.ArcosCoreInformation, bool> backedOff = delegate(arcos.ArcosCoreInformation p) { return p.XPos < near.XPos - 50 && p.ThPos == 0; };
+                arcos.ArcosCoreInformation end = Until(delegate { return Pose(host); }, backedOff);
+                Assert.True(backedOff(end), end.XPos + "," + end.ThPos + " from " + near.XPos);
+            }
+        }
+
+        [Fact]
         public void CoreDriveAndBumpers_UpdateTheStateAndABumpNotifies()
         {
             PioneerControlOperations pioneer;
