@@ -822,13 +822,12 @@ namespace SimJaguarsControl
                _state.SimJaguar[i].Sensors.laserData = replace.Body.jaguar[i].Sensors.laserData;
                 _state.SimJaguar[i].Sensors.WebcamBitmap = replace.Body.jaguar[i].Sensors.WebcamBitmap;
                 _state.SimJaguar[i].Sensors.WebcamData = replace.Body.jaguar[i].Sensors.WebcamData;
-                // UpdateMainUI is spawned once for each non-null robot, so one notification can
-                // refresh the form up to three times.
-                Spawn(UpdateMainUI);
                  }
                else
                 Console.WriteLine("null jaguar : " + i);
             }
+            // One refresh of the form for each notification, once all robots are copied.
+            Spawn(UpdateMainUI);
         }
 
         void UpdateMainUI()

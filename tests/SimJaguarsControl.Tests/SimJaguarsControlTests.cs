@@ -394,10 +394,11 @@ namespace SimJaguarsControl.Tests
 
         /// <summary>
         /// Each wheel side is its own bar plus driving, with steering added on the left and taken off
-        /// on the right, over 100; only the robots under manual control are sent speeds.
+        /// on the right, over 100; only the robots under manual control are sent speeds, once for each
+        /// notification.
         /// </summary>
         [Fact]
-        public void TrackBarsGiveTheSideSpeedsOfTheRobotsUnderManualControl()
+        public void TrackBarsGiveTheSideSpeedsOfTheRobotsUnderManualControl_OnceForEachNotification()
         {
             using (ServiceHost host = StartHost(50179))
             {
@@ -430,6 +431,22 @@ namespace SimJaguarsControl.Tests
                 Assert.Equal(0.3, last[1].RightSpeed, 6);
                 Assert.Equal(0.1, last[3].LeftSpeed, 6);
                 Assert.Equal(-0.1, last[3].RightSpeed, 6);
+
+                // With SimJaguars dropped, one notification of its robots sends one speed to each robot
+                // under manual control.
+                jaguars.SimJaguarsOperations simjaguars = host.Forwarder<jaguars.SimJaguarsOperations>("/simjaguars");
+                jaguars.SimJaguarsOperations robots = new jaguars.SimJaguarsOperations();
+                simjaguars.Subscribe(robots);
+                jaguars.Replace notification = WaitFor(delegate { return robots.Test<jaguars.Replace>(); });
+                DsspDefaultDrop drop = new DsspDefaultDrop(new DropRequestType());
+                simjaguars.Post(drop);
+                WaitFor(delegate { return drop.ResponsePort.Test<DefaultDropResponseType>(); });
+                Thread.Sleep(1000);
+                sent.P5.Clear();
+                ((jaguars.SimJaguarsOperations)Field(service, "_simjaguarsNotify")).Post(notification);
+                WaitUntil(delegate { return sent.P5.ItemCount > 0; }, "a notification sends speeds");
+                Thread.Sleep(500);
+                Assert.Equal(2, sent.P5.ItemCount);
             }
         }
 
