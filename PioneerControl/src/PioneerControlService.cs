@@ -198,6 +198,9 @@ namespace PioneerControl
             {
                 Console.WriteLine("Main service is being dropped while moving, Requesting Stop.");
                 LogInfo("Main service is being dropped while moving, Requesting Stop.");
+                // A pending turn or distance drive would make StopMoving skip the stop and give
+                // no port to wait on.
+                _state.DriveInProcess = false;
                 yield return Arbiter.Choice(
                     StopMoving(),
                     delegate(DefaultUpdateResponseType response) { },

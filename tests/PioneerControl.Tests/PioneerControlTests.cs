@@ -1,10 +1,12 @@
 using System;
 using System.IO;
 using System.Net;
+using System.Reflection;
 using System.Threading;
 using Microsoft.Ccr.Core;
 using Microsoft.Dss.Hosting;
 using Microsoft.Dss.ServiceModel.Dssp;
+using Microsoft.Dss.ServiceModel.DsspServiceBase;
 using PioneerControl.Proxy;
 using Xunit;
 using arcos = Microsoft.Robotics.Services.MobileRobots.Arcos.Proxy;
@@ -244,6 +246,27 @@ namespace Pioneer.Tests
                 Assert.NotNull(Answer(pioneer.DsspDefaultDrop()));
                 Assert.Null(host.Find("/pioneercontrol"));
                 Assert.NotNull(host.Find("/drive"));
+            }
+        }
+
+        [Fact]
+        public void Drop_WhileATurnIsPendingUnderABehaviour_StopsTheRobotAndCompletes()
+        {
+            PioneerControlOperations pioneer;
+            using (ServiceHost host = Start(50407, out pioneer))
+            {
+                DsspServiceBase service = host.Find("/pioneercontrol");
+                global::PioneerControl.State state = (global::PioneerControl.State)service.GetType()
+                    .GetField("_state", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(service);
+                // A behaviour state comes only with a loaded initial state; set one as it would.
+                state.BehaviorState = global::PioneerControl.BehaviorState.WallFollow;
+                // In the middle of the room the follower turns in place, 10 degrees at a time.
+                Command(pioneer, "Wall Follow - Right");
+                Until(delegate { return state.DriveInProcess ? state : null; }, delegate(global::PioneerControl.State s) { return true; });
+                Assert.NotNull(Answer(pioneer.DsspDefaultDrop()));
+                Assert.Null(host.Find("/pioneercontrol"));
+                Thread.Sleep(300);
+                Assert.False(Pose(host).Moving);
             }
         }
 
