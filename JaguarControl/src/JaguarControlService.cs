@@ -174,6 +174,7 @@ namespace JaguarControl
         // DefaultDropHandler 
         // It is customized to stop motion before dropping the service.
         #region DefaultDropHandler & DoDrop
+        [ServiceHandler(ServiceHandlerBehavior.Teardown)]
         public void DropHandler(DsspDefaultDrop drop)
         {
             // Runs as an iterator so that the stop request can be waited on before the service
@@ -309,8 +310,10 @@ namespace JaguarControl
                 
         private PortSet<DefaultUpdateResponseType, Fault> StopRobot()
         {
-            
-            return null;
+            PortSet<DefaultUpdateResponseType, Fault> stopped = new PortSet<DefaultUpdateResponseType, Fault>();
+            SetSpeed(0, 0);
+            stopped.Post(DefaultUpdateResponseType.Instance);
+            return stopped;
         }
         #region Jaguar Behaviors
         private void WakeUp(int robotID)

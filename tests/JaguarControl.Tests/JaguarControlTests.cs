@@ -172,6 +172,30 @@ namespace JaguarControl.Tests
         }
 
         [Fact]
+        public void DropStopsTheRobotBeforeTheServiceGoes()
+        {
+            TextWriter console = Console.Out;
+            SharedWriter output = new SharedWriter();
+            Console.SetOut(output);
+            try
+            {
+                using (ServiceHost host = StartHost(50104))
+                {
+                    proxy.JaguarControlOperations port = host.Forwarder<proxy.JaguarControlOperations>(Path);
+                    DsspDefaultDrop drop = new DsspDefaultDrop(new DropRequestType());
+                    port.Post(drop);
+                    WaitFor(delegate { return drop.ResponsePort.P0.Test(); });
+                    Assert.Null(host.Find(Path));
+                    Assert.Contains("Dropping Service...", output.ToString());
+                }
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+        }
+
+        [Fact]
         public void MapperMarksTheCellOfAReturnOccupiedAndTheCellsBeforeItFree()
         {
             Mapper mapper = new Mapper();
