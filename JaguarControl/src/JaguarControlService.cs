@@ -48,7 +48,7 @@ namespace JaguarControl
         private MainForm mainUI;
 
         //Map
-        static Mapper _map = null;
+        Mapper _map = null;
         Bitmap _mapBitmap = null;
        
         [ServicePort("/JaguarControl", AllowMultipleInstances = true)]

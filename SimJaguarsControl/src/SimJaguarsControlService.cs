@@ -66,10 +66,9 @@ namespace SimJaguarsControl
         private MainForm mainUI;
         private System.Drawing.Bitmap[] _mapBitmap = new System.Drawing.Bitmap[4];
         /// <summary>
-        /// Being static, these maps are shared by every instance of this service. Index 0 is
-        /// unused.
+        /// One map for each robot of this instance. Index 0 is unused.
         /// </summary>
-        private static Mapper[] _map = new Mapper[4];
+        private Mapper[] _map = new Mapper[4];
 
         /// <summary>
         /// Camera Rendering
