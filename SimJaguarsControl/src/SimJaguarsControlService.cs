@@ -365,6 +365,9 @@ namespace SimJaguarsControl
         /// </summary>
         private IEnumerator<ITask> UpdateMap()
         {
+            // Each UI update spawns this task, so two passes can overlap; one at a time builds
+            // and adds to the maps.
+            lock (_map)
                 for(int id=1;id<4;id=id+1)
                 {
                     // This is break, not continue: a robot with no laser data ends the whole pass,
