@@ -56,13 +56,26 @@ namespace JaguarControl.Tests
             public override string ToString() { lock (this) return base.ToString(); }
         }
 
-        [Fact]
-        public void TheWindowOpensAndClosingItAsksForCtrlC()
+        /// <summary>Runs with the console written to one buffer, handed to the run.</summary>
+        static void WithConsole(Action<SharedWriter> run)
         {
             TextWriter console = Console.Out;
             SharedWriter output = new SharedWriter();
             Console.SetOut(output);
             try
+            {
+                run(output);
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+        }
+
+        [Fact]
+        public void TheWindowOpensAndClosingItAsksForCtrlC()
+        {
+            WithConsole(delegate(SharedWriter output)
             {
                 using (ServiceHost host = StartHost(50101))
                 {
@@ -75,11 +88,7 @@ namespace JaguarControl.Tests
 
                     WaitFor(delegate { return output.ToString().Contains("Press Ctrl+C for terminating service") ? output : null; });
                 }
-            }
-            finally
-            {
-                Console.SetOut(console);
-            }
+            });
         }
 
         [Fact]
@@ -174,10 +183,7 @@ namespace JaguarControl.Tests
         [Fact]
         public void DropStopsTheRobotBeforeTheServiceGoes()
         {
-            TextWriter console = Console.Out;
-            SharedWriter output = new SharedWriter();
-            Console.SetOut(output);
-            try
+            WithConsole(delegate(SharedWriter output)
             {
                 using (ServiceHost host = StartHost(50104))
                 {
@@ -188,11 +194,7 @@ namespace JaguarControl.Tests
                     Assert.Null(host.Find(Path));
                     Assert.Contains("Dropping Service...", output.ToString());
                 }
-            }
-            finally
-            {
-                Console.SetOut(console);
-            }
+            });
         }
 
         [Fact]
